@@ -37,8 +37,6 @@ namespace BradeDor
                 stopPolling();
         }
 
-        public delegate void PollHandler(object sender, EventArgs e);
-
         private delegate void pollingCallBack(object sender, EventArgs e);
 
 

@@ -1238,5 +1238,104 @@ namespace BradeDor
             }
 
         }
+
+        private void t2r_pll1RefSelect()
+        {
+            try
+            {
+                registers.setRefSel(1, comboBox_Ref1.SelectedIndex);
+            }
+            catch (Exception ex)
+            {
+                reportException("t2r_pll1RefSelect()", "", ex);
+            }
+        }
+
+        private void r2t_pll1RefSelect()
+        {
+            try
+            {
+                comboBox_Ref1.SelectedIndex = registers.getRefSel(1);
+            }
+            catch (Exception ex)
+            {
+                reportException("r2t_pll1RefSelect()", "", ex);
+            }
+        }
+
+        private void t2r_pll2RefSelect()
+        {
+            try
+            {
+                registers.setRefSel(2, comboBox_Ref2.SelectedIndex);
+            }
+            catch (Exception ex)
+            {
+                reportException("t2r_pll2RefSelect()", "", ex);
+            }
+        }
+
+        private void r2t_pll2RefSelect()
+        {
+            try
+            {
+                comboBox_Ref2.SelectedIndex = registers.getRefSel(2);
+            }
+            catch (Exception ex)
+            {
+                reportException("r2t_pll2RefSelect()", "", ex);
+            }
+        }
+
+        private void t2r_refOutSource()
+        {
+            try
+            {
+                registers.setRefMuxSel(comboBox_RefOutSource.SelectedIndex);
+            }
+            catch (Exception ex)
+            {
+                reportException("t2r_refOutSource()", "", ex);
+            }
+        }
+
+        private void r2t_refOutSource()
+        {
+            try
+            {
+                comboBox_RefOutSource.SelectedIndex = registers.getRefMuxSel();
+            }
+            catch (Exception ex)
+            {
+                reportException("r2t_refOutSource()", "", ex);
+            }
+        }
+
+        /// <summary>
+        /// comboBox_Xtal2Enable index 0 is Ref In and index 1 is Crystal 2.
+        /// </summary>
+        private void t2r_xtal2Enable()
+        {
+            try
+            {
+                registers.setXtal2Enable(comboBox_Xtal2Enable.SelectedIndex);
+            }
+            catch (Exception ex)
+            {
+                reportException("t2r_xtal2Enable()", "", ex);
+            }
+        }
+
+        private void r2t_xtal2Enable()
+        {
+            try
+            {
+                comboBox_Xtal2Enable.SelectedIndex = registers.getXtal2Enable();
+            }
+            catch (Exception ex)
+            {
+                reportException("r2t_xtal2Enable()", "", ex);
+            }
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
@@ -29,6 +30,27 @@ namespace BradeDor
             catch (Exception err)
             {
                 reportException("textBox_Mash1_TextChanged()", "", err);
+            }
+        }
+
+        /// <summary>
+        /// This method is called when changes are made to the Mash2 field. It attempts to update the text into the registers.
+        /// </summary>
+        private void textBox_Mash2_TextChanged(object sender, EventArgs e)
+        {
+            if (!eventsEnabled)
+            {
+                return;
+            }
+            try
+            {
+                if (!validateMashField(textBox_Mash2)) return;
+                t2r_mash(2);
+                UpdateRegisterLabels();
+            }
+            catch (Exception err)
+            {
+                reportException("textBox_Mash2_TextChanged()", "", err);
             }
         }
 
@@ -181,6 +203,42 @@ namespace BradeDor
             {
                 textBox.BackColor = Color.Empty;
                 // In advanced mode Validate stays disabled even after a valid entry.
+                if (!checkBox_Advanced.Checked)
+                    this.button_Validate.Enabled = true;
+                return true;
+            }
+        }
+
+        private bool validateMashField(TextBox textBox)
+        {
+            return validateIntField(textBox, "Mash", 7);
+        }
+
+        private bool validateCpField(TextBox textBox)
+        {
+            return validateIntField(textBox, "Charge pump", 31);
+        }
+
+        /// <summary>
+        /// Accepts an integer from 0 to max, the values its register field holds. On failure it
+        /// colours the box and appends the message to the comments box, as validateXtalField does.
+        /// </summary>
+        private bool validateIntField(TextBox textBox, string name, int max)
+        {
+            int iValue;
+            string errstr = String.Format("{0} must be an integer >= 0 and <= {1}.\r\n", name, max);
+            bool valueState = System.Int32.TryParse(textBox.Text, out iValue) && (iValue >= 0) && (iValue <= max);
+
+            if (!valueState)
+            {
+                textBox.BackColor = kWarningColor;
+                this.button_Validate.Enabled = false;
+                commentsForUser.AppendText(errstr);
+                return false;
+            }
+            else
+            {
+                textBox.BackColor = Color.Empty;
                 if (!checkBox_Advanced.Checked)
                     this.button_Validate.Enabled = true;
                 return true;
@@ -1414,5 +1472,497 @@ namespace BradeDor
             SaveSettings(1);
         }
 
+        private void button_Read_Click(object sender, EventArgs e)
+        {
+            if (noEVB)
+            {
+                // No Eval board is present.
+                return;
+            }
+            try
+            {
+                ReadAll();
+                RegistersToText();
+                UpdateRegisterLabels();
+            }
+            catch (Exception err)
+            {
+                reportException("button_Read_Click()", "", err);
+            }
+        }
+
+        private void button_Write_Click(object sender, EventArgs e)
+        {
+            if (noEVB)
+            {
+                // No Eval board is present.
+                return;
+            }
+            try
+            {
+                TextToRegisters();
+                WriteAll();
+                UpdateRegisterLabels();
+            }
+            catch (Exception err)
+            {
+                reportException("button_Write_Click()", "", err);
+            }
+        }
+
+        private void button_Clear_Click(object sender, EventArgs e)
+        {
+            txtDump.Clear();
+        }
+
+        private void button_Validate_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                FindFrequencies(false);
+            }
+            catch (Exception err)
+            {
+                reportException("button_Validate_Click()", "", err);
+            }
+        }
+
+        private void comboBox_OutMode1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            outModeChanged(1, textBox_Out1, comboBox_OutMode1);
+        }
+
+        private void comboBox_OutMode2_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            outModeChanged(2, textBox_Out2, comboBox_OutMode2);
+        }
+
+        private void comboBox_OutMode3_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            outModeChanged(3, textBox_Out3, comboBox_OutMode3);
+        }
+
+        private void comboBox_OutMode4_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            outModeChanged(4, textBox_Out4, comboBox_OutMode4);
+        }
+
+        /// <summary>
+        /// The output's frequency is validated again, since its limit depends on the mode.
+        /// </summary>
+        private void outModeChanged(int output, TextBox textBox, ComboBox comboBox)
+        {
+            if (!eventsEnabled)
+            {
+                return;
+            }
+            try
+            {
+                t2r_outMode(output);
+                validateOutField(output, textBox, comboBox);
+                UpdateRegisterLabels();
+                updateFrequencyFields();
+            }
+            catch (Exception err)
+            {
+                reportException("comboBox_OutMode" + output + "_SelectedIndexChanged()", "", err);
+            }
+        }
+
+        private void comboBox_OutModeRef_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!eventsEnabled)
+            {
+                return;
+            }
+            try
+            {
+                t2r_refOutMode();
+                UpdateRegisterLabels();
+                updateFrequencyFields();
+            }
+            catch (Exception err)
+            {
+                reportException("comboBox_OutModeRef_SelectedIndexChanged()", "", err);
+            }
+        }
+
+        private void textBox_Div1_TextChanged(object sender, EventArgs e)
+        {
+            outDivChanged(1);
+        }
+
+        private void textBox_Div2_TextChanged(object sender, EventArgs e)
+        {
+            outDivChanged(2);
+        }
+
+        private void textBox_Div3_TextChanged(object sender, EventArgs e)
+        {
+            outDivChanged(3);
+        }
+
+        private void textBox_Div4_TextChanged(object sender, EventArgs e)
+        {
+            outDivChanged(4);
+        }
+
+        private void outDivChanged(int output)
+        {
+            if (!eventsEnabled)
+            {
+                return;
+            }
+            try
+            {
+                t2r_outDiv(output);
+                UpdateRegisterLabels();
+                updateFrequencyFields();
+            }
+            catch (Exception err)
+            {
+                reportException("textBox_Div" + output + "_TextChanged()", "", err);
+            }
+        }
+
+        private void textBox_FB1_TextChanged(object sender, EventArgs e)
+        {
+            fbdivChanged(1);
+        }
+
+        private void textBox_FB2_TextChanged(object sender, EventArgs e)
+        {
+            fbdivChanged(2);
+        }
+
+        private void fbdivChanged(int pll)
+        {
+            if (!eventsEnabled)
+            {
+                return;
+            }
+            try
+            {
+                t2r_fbdiv(pll);
+                UpdateRegisterLabels();
+                updateFrequencyFields();
+            }
+            catch (Exception err)
+            {
+                reportException("textBox_FB" + pll + "_TextChanged()", "", err);
+            }
+        }
+
+        private void textBox_Range1_TextChanged(object sender, EventArgs e)
+        {
+            rangeChanged(1);
+        }
+
+        private void textBox_Range2_TextChanged(object sender, EventArgs e)
+        {
+            rangeChanged(2);
+        }
+
+        /// <summary>
+        /// t2r_range also sets the KVCO band, so its check box is refreshed too.
+        /// </summary>
+        private void rangeChanged(int pll)
+        {
+            if (!eventsEnabled)
+            {
+                return;
+            }
+            try
+            {
+                t2r_range(pll);
+                r2t_kvcoBand(pll);
+                UpdateRegisterLabels();
+            }
+            catch (Exception err)
+            {
+                reportException("textBox_Range" + pll + "_TextChanged()", "", err);
+            }
+        }
+
+        private void textBox_VCOFreq1_TextChanged(object sender, EventArgs e)
+        {
+            autoselectBand(1);
+        }
+
+        private void textBox_VCOFreq2_TextChanged(object sender, EventArgs e)
+        {
+            autoselectBand(2);
+        }
+
+        private void checkBox_Auto1_CheckedChanged(object sender, EventArgs e)
+        {
+            autoselectBand(1);
+        }
+
+        private void checkBox_Auto2_CheckedChanged(object sender, EventArgs e)
+        {
+            autoselectBand(2);
+        }
+
+        /// <summary>
+        /// While "Autoselect Band" is checked, the VCO band follows the VCO frequency.
+        /// </summary>
+        private void autoselectBand(int pll)
+        {
+            if (!eventsEnabled)
+            {
+                return;
+            }
+            try
+            {
+                if (pll == 1 && checkBox_Auto1.Checked)
+                {
+                    textBox_Range1.Text = Convert.ToString(registers.findBestFsel(registers.vco1));
+                }
+                else if (pll == 2 && checkBox_Auto2.Checked)
+                {
+                    textBox_Range2.Text = Convert.ToString(registers.findBestFsel(registers.vco2));
+                }
+            }
+            catch (Exception err)
+            {
+                reportException("autoselectBand()", "", err);
+            }
+        }
+
+        private void numericUpDown_RefDiv_ValueChanged(object sender, EventArgs e)
+        {
+            if (!eventsEnabled)
+            {
+                return;
+            }
+            try
+            {
+                t2r_refDiv();
+                UpdateRegisterLabels();
+                updateFrequencyFields();
+            }
+            catch (Exception err)
+            {
+                reportException("numericUpDown_RefDiv_ValueChanged()", "", err);
+            }
+        }
+
+        private void textBox_ExtRef_TextChanged(object sender, EventArgs e)
+        {
+            if (!eventsEnabled)
+            {
+                return;
+            }
+            try
+            {
+                t2r_refin();
+                UpdateRegisterLabels();
+                updateFrequencyFields();
+            }
+            catch (Exception err)
+            {
+                reportException("textBox_ExtRef_TextChanged()", "", err);
+            }
+        }
+
+        private void checkBox_DiffInput_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!eventsEnabled)
+            {
+                return;
+            }
+            try
+            {
+                t2r_diffRefSel();
+                UpdateRegisterLabels();
+            }
+            catch (Exception err)
+            {
+                reportException("checkBox_DiffInput_CheckedChanged()", "", err);
+            }
+        }
+
+        private void textBox_ChipID_TextChanged(object sender, EventArgs e)
+        {
+            if (!eventsEnabled)
+            {
+                return;
+            }
+            try
+            {
+                t2r_chipId();
+                UpdateRegisterLabels();
+            }
+            catch (Exception err)
+            {
+                reportException("textBox_ChipID_TextChanged()", "", err);
+            }
+        }
+
+        private void textBox_CMOSTrim_TextChanged(object sender, EventArgs e)
+        {
+            if (!eventsEnabled)
+            {
+                return;
+            }
+            try
+            {
+                registers.setCmosEdgeTrim(Convert.ToInt32(textBox_CMOSTrim.Text));
+                UpdateRegisterLabels();
+            }
+            catch (Exception err)
+            {
+                reportException("textBox_CMOSTrim_TextChanged()", "", err);
+            }
+        }
+
+        private void textBox_CapTrim_TextChanged(object sender, EventArgs e)
+        {
+            if (!eventsEnabled)
+            {
+                return;
+            }
+            try
+            {
+                registers.setXtal1Cap(Convert.ToInt32(textBox_Xtal1CapTrim.Text));
+                UpdateRegisterLabels();
+            }
+            catch (Exception err)
+            {
+                reportException("textBox_CapTrim_TextChanged()", "", err);
+            }
+        }
+
+        private void textBox_CrystalGain_TextChanged(object sender, EventArgs e)
+        {
+            if (!eventsEnabled)
+            {
+                return;
+            }
+            try
+            {
+                registers.setXtal1Gain(Convert.ToInt32(textBox_Xtal1Gain.Text));
+                UpdateRegisterLabels();
+            }
+            catch (Exception err)
+            {
+                reportException("textBox_CrystalGain_TextChanged()", "", err);
+            }
+        }
+
+        private void label_refIn_textChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void frequencyTableToolStripMenuItem_Checked(object sender, EventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Shows the frequencies the register model gives, rounded to 6 decimals. The output boxes
+        /// are written with disableValidateOut set, so their handlers leave them unvalidated.
+        /// </summary>
+        private void updateFrequencyFields()
+        {
+            string fmt = "0.######";
+            disableValidateOut = true;
+            try
+            {
+                textBox_VCO1.Text = registers.vco1.ToString(fmt);
+                textBox_VCO2.Text = registers.vco2.ToString(fmt);
+                textBox_Out1.Text = registers.out1.ToString(fmt);
+                textBox_Out2.Text = registers.out2.ToString(fmt);
+                textBox_Out3.Text = registers.out3.ToString(fmt);
+                textBox_Out4.Text = registers.out4.ToString(fmt);
+                textBox_RefOut.Text = registers.outRef.ToString(fmt);
+                label_RefIn.Text = (registers.refin / registers.getRefDiv()).ToString(fmt);
+            }
+            catch (Exception ex)
+            {
+                reportException("updateFrequencyFields()", "", ex);
+            }
+            disableValidateOut = false;
+        }
+
+        /// <summary>
+        /// For each PLL, finds every output divider pair and feedback divider that give its enabled
+        /// outputs exactly, and applies the first one (the smallest divider of the first output)
+        /// through the divider fields. With autoshow every setting found is listed in the comments
+        /// box. Outputs in mode Disabled (index 4) are left out.
+        /// </summary>
+        private void FindFrequencies(bool autoshow)
+        {
+            ComboBox[] modes = { comboBox_OutMode1, comboBox_OutMode2, comboBox_OutMode3, comboBox_OutMode4 };
+            TextBox[] outs = { textBox_Out1, textBox_Out2, textBox_Out3, textBox_Out4 };
+            TextBox[] divs = { textBox_Div1, textBox_Div2, textBox_Div3, textBox_Div4 };
+
+            // Output dividers t2r_outDiv takes: 4, 4.5 and the integers 5 to 259, smallest first.
+            List<decimal?> dividers = new List<decimal?> { 4, 4.5M };
+            for (int d = 5; d <= 259; d++)
+                dividers.Add(d);
+            // null stands for an output that is disabled, which takes no divider.
+            List<decimal?> noDivider = new List<decimal?> { null };
+
+            // All desired frequencies are read first, since the divider fields written below
+            // rewrite the output boxes.
+            decimal?[] wanted = new decimal?[4];
+            for (int i = 0; i < 4; i++)
+            {
+                if (modes[i].SelectedIndex != 4)
+                    wanted[i] = Convert.ToDecimal(outs[i].Text);
+            }
+
+            for (int pll = 1; pll <= 2; pll++)
+            {
+                int a = 2 * pll - 2, b = 2 * pll - 1;
+                if (wanted[a] == null && wanted[b] == null) continue;
+                decimal reference = (pll == 1) ? registers.pll1RefFrequency : registers.pll2RefFrequency;
+
+                List<string> lines = new List<string>();
+                decimal? firstDivA = null, firstDivB = null, firstFbdiv = null;
+                foreach (decimal? divA in (wanted[a] == null ? noDivider : dividers))
+                {
+                    foreach (decimal? divB in (wanted[b] == null ? noDivider : dividers))
+                    {
+                        decimal vco = (wanted[a] != null) ? wanted[a].Value * divA.Value : wanted[b].Value * divB.Value;
+                        if (wanted[b] != null && wanted[b].Value * divB.Value != vco) continue;
+                        if (vco < registers.vcoMin || vco > registers.vcoMax) continue;
+                        decimal fbdiv = vco / reference;
+                        if (fbdiv < 23 || fbdiv >= 279) continue;
+
+                        string line = "PLL" + pll + ":";
+                        if (divA != null) line += " Divider " + (a + 1) + " = " + divA;
+                        if (divB != null) line += " Divider " + (b + 1) + " = " + divB;
+                        lines.Add(line + " FB Divider = " + fbdiv.ToString("N11") + " VCO = " + vco + " MHz\r\n");
+                        if (firstFbdiv == null)
+                        {
+                            firstDivA = divA;
+                            firstDivB = divB;
+                            firstFbdiv = fbdiv;
+                        }
+                    }
+                }
+
+                if (firstFbdiv == null)
+                {
+                    commentsForUser.AppendText("PLL" + pll + ": no setting gives the desired output frequencies.\r\n");
+                    continue;
+                }
+                if (autoshow)
+                {
+                    foreach (string line in lines)
+                        commentsForUser.AppendText(line);
+                }
+                if (firstDivA != null) divs[a].Text = firstDivA.ToString();
+                if (firstDivB != null) divs[b].Text = firstDivB.ToString();
+                if (pll == 1)
+                    textBox_FB1.Text = firstFbdiv.Value.ToString("N11");
+                else
+                    textBox_FB2.Text = firstFbdiv.Value.ToString("N11");
+            }
+        }
     }
 }

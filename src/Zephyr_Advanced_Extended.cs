@@ -42,6 +42,22 @@ namespace BradeDor
         private string currTextBox_Out3 = "";
         private string currTextBox_Out4 = "";
 
+        /// <summary>
+        /// The program's title and version, as the project file sets them.
+        /// </summary>
+        internal static string AssemblyTitle
+        {
+            get
+            {
+                return ((AssemblyTitleAttribute)Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(AssemblyTitleAttribute))).Title;
+            }
+        }
+
+        internal static string AssemblyVersion
+        {
+            get { return Assembly.GetExecutingAssembly().GetName().Version.ToString(); }
+        }
+
         public Zephyr_Advanced()
         {
             InitializeComponent();
