@@ -210,7 +210,7 @@ namespace BradeDor
                 ReadAll();
                 UpdateRegisterLabels();
 
-                enablePollingToolStripMenuItem.Checked = false;
+                enablePollingToolStripMenuItem.Checked = true;
                 //turn polling back on
                 Poll -= Zephyr_Advanced_Poll;
                 Poll += Zephyr_Advanced_Poll;
@@ -260,6 +260,7 @@ namespace BradeDor
                 }
             });
             #endregion
+            myComboBox_Xtal2Enable_SelectedIndexChanged();
         }
 
         private double[] XilinxRates = { 12.5, 11.25, 10.3125, 8.500 };
@@ -329,17 +330,6 @@ namespace BradeDor
                         debugConsole.AppendText("\r\nLocation ID: " + String.Format("{0:x}", ftdiDeviceList[i].LocId));
                         debugConsole.AppendText("\r\nSerial Number: " + ftdiDeviceList[i].SerialNumber.ToString());
                         debugConsole.AppendText("\r\nDescription: " + ftdiDeviceList[i].Description.ToString());
-
-                        if (ftdiDeviceList[i].SerialNumber.ToString().Length == 10)
-                        {
-                            // A 10-character serial holds the crystal frequency in kHz in its
-                            // first 5 digits and the board number in its last 5. Example:
-                            // "2500000042" gives 25 MHz and board 42.
-                            Crystal = (Convert.ToDouble(ftdiDeviceList[i].SerialNumber.ToString().Substring(0, 5)) / 1000);
-                            textBox_Xtal1.Text = Crystal.ToString();
-                            Board = Convert.ToInt32(ftdiDeviceList[i].SerialNumber.ToString().Substring(5, 5));
-                            label_BoardID.Text = "Board ID: " + Board;
-                        }
                     }
                 }
                 else
@@ -359,6 +349,18 @@ namespace BradeDor
                     // The user's choice is read after Dispose, so the selection must still be
                     // readable from the disposed dialog.
                     HWSelect = hw.getUserChoice();
+                }
+
+                // The crystal and board number shown are the chosen board's.
+                if (ftdiDeviceList[HWSelect].SerialNumber.ToString().Length == 10)
+                {
+                    // A 10-character serial holds the crystal frequency in kHz in its
+                    // first 5 digits and the board number in its last 5. Example:
+                    // "2500000042" gives 25 MHz and board 42.
+                    Crystal = (Convert.ToDouble(ftdiDeviceList[HWSelect].SerialNumber.ToString().Substring(0, 5)) / 1000);
+                    textBox_Xtal1.Text = Crystal.ToString();
+                    Board = Convert.ToInt32(ftdiDeviceList[HWSelect].SerialNumber.ToString().Substring(5, 5));
+                    label_BoardID.Text = "Board ID: " + Board;
                 }
 
                 if (flags == 0)
