@@ -40,6 +40,29 @@ namespace BradeDor.Tests
         }
 
         /// <summary>
+        /// What the board holds in register reg, read through the form's DutComm (bit 0 least
+        /// significant).
+        /// </summary>
+        public static long Reg(this Zephyr_Advanced form, int reg)
+        {
+            return Convert.ToInt64(form.dut.getRegisterContents(reg), 2);
+        }
+
+        /// <summary>
+        /// Lets the form's message loop run (and so the polling thread's updates) until done holds,
+        /// for at most about 15 s.
+        /// </summary>
+        public static bool WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 300 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            return done();
+        }
+
+        /// <summary>
         /// Starts the form on the stand-in board(s) and shows it, as Application.Run does.
         /// </summary>
         public static Zephyr_Advanced Start(bool polling = false)
@@ -51,22 +74,23 @@ namespace BradeDor.Tests
         }
 
         /// <summary>
-        /// Runs action while a timer waits for the next modal box; answer gets the box and the text
-        /// it shows, and closes it. Returns that text.
+        /// Runs action while a timer waits for the modal boxes it opens, one after another; each
+        /// answer gets its box and closes it. Returns the text each box showed.
         /// </summary>
-        public static string Answer(Action action, Action<Form> answer)
+        public static string[] Answer(Action action, params Action<Form>[] answers)
         {
-            string shown = null;
+            List<Form> seen = new List<Form>();
+            List<string> shown = new List<string>();
             Timer timer = new Timer();
             timer.Interval = 100;
             timer.Tick += delegate
             {
                 foreach (Form box in Application.OpenForms)
                 {
-                    if (!box.Modal || shown != null) continue;
-                    timer.Stop();
-                    shown = Shown(box);
-                    answer(box);
+                    if (!box.Modal || !box.Visible || seen.Contains(box) || seen.Count == answers.Length) continue;
+                    seen.Add(box);
+                    shown.Add(Shown(box));
+                    answers[seen.Count - 1](box);
                     return;
                 }
             };
@@ -79,7 +103,7 @@ namespace BradeDor.Tests
             {
                 timer.Dispose();
             }
-            return shown;
+            return shown.ToArray();
         }
 
         /// <summary>

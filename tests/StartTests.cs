@@ -26,10 +26,10 @@ namespace BradeDor.Tests
             try
             {
                 Zephyr_Advanced form = null;
-                string message = Board.Answer(() => form = Board.Start(polling: true), box => box.Close());
+                string[] message = Board.Answer(() => form = Board.Start(polling: true), box => box.Close());
                 using (form)
                 {
-                    Assert.Contains("No Evaluation Kit detected", message);
+                    Assert.Contains("No Evaluation Kit detected", message[0]);
                     Assert.Contains("No Evaluation Board Found.", form.Shows("txtDump"));
                     Assert.Equal("Disabled", form.Shows("comboBox_OutMode1"));
                     Assert.Equal("Disabled", form.Shows("comboBox_OutMode4"));
