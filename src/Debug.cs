@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -10,34 +11,25 @@ namespace BradeDor
     {
         public Debug(Zephyr_Advanced za)
         {
-            CheckBox checkBox_Debug = new CheckBox();
-            checkBox_Debug.AutoSize = true;
-            checkBox_Debug.Location = new Point(12, 12);
-            checkBox_Debug.Text = "Debug output";
-            checkBox_Debug.Checked = Debugger.isDebug;
-            checkBox_Debug.CheckedChanged += delegate { Debugger.isDebug = checkBox_Debug.Checked; };
+            addSwitch("Debug output", 0, Debugger.isDebug, on => Debugger.isDebug = on);
+            addSwitch("Verbose debug output", 1, Debugger.isDebugVerbose, on => Debugger.isDebugVerbose = on);
+            addSwitch("Report exceptions", 2, !za.disableTextOutput, on => za.disableTextOutput = !on);
 
-            CheckBox checkBox_Verbose = new CheckBox();
-            checkBox_Verbose.AutoSize = true;
-            checkBox_Verbose.Location = new Point(12, 38);
-            checkBox_Verbose.Text = "Verbose debug output";
-            checkBox_Verbose.Checked = Debugger.isDebugVerbose;
-            checkBox_Verbose.CheckedChanged += delegate { Debugger.isDebugVerbose = checkBox_Verbose.Checked; };
-
-            CheckBox checkBox_Exceptions = new CheckBox();
-            checkBox_Exceptions.AutoSize = true;
-            checkBox_Exceptions.Location = new Point(12, 64);
-            checkBox_Exceptions.Text = "Report exceptions";
-            checkBox_Exceptions.Checked = !za.disableTextOutput;
-            checkBox_Exceptions.CheckedChanged += delegate { za.disableTextOutput = !checkBox_Exceptions.Checked; };
-
-            this.Controls.Add(checkBox_Debug);
-            this.Controls.Add(checkBox_Verbose);
-            this.Controls.Add(checkBox_Exceptions);
             this.ClientSize = new Size(200, 95);
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Debug";
+        }
+
+        private void addSwitch(string text, int row, bool on, Action<bool> set)
+        {
+            CheckBox box = new CheckBox();
+            box.AutoSize = true;
+            box.Location = new Point(12, 12 + 26 * row);
+            box.Text = text;
+            box.Checked = on;
+            box.CheckedChanged += delegate { set(box.Checked); };
+            this.Controls.Add(box);
         }
     }
 }

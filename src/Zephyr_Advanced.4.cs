@@ -1922,7 +1922,8 @@ namespace BradeDor
                 decimal reference = (pll == 1) ? registers.pll1RefFrequency : registers.pll2RefFrequency;
 
                 List<string> lines = new List<string>();
-                decimal? firstDivA = null, firstDivB = null, firstFbdiv = null;
+                // The first setting found: divider a, divider b, FB divider.
+                decimal?[] first = null;
                 foreach (decimal? divA in (wanted[a] == null ? noDivider : dividers))
                 {
                     foreach (decimal? divB in (wanted[b] == null ? noDivider : dividers))
@@ -1937,16 +1938,11 @@ namespace BradeDor
                         if (divA != null) line += " Divider " + (a + 1) + " = " + divA;
                         if (divB != null) line += " Divider " + (b + 1) + " = " + divB;
                         lines.Add(line + " FB Divider = " + fbdiv.ToString("N11") + " VCO = " + vco + " MHz\r\n");
-                        if (firstFbdiv == null)
-                        {
-                            firstDivA = divA;
-                            firstDivB = divB;
-                            firstFbdiv = fbdiv;
-                        }
+                        if (first == null) first = new decimal?[] { divA, divB, fbdiv };
                     }
                 }
 
-                if (firstFbdiv == null)
+                if (first == null)
                 {
                     commentsForUser.AppendText("PLL" + pll + ": no setting gives the desired output frequencies.\r\n");
                     continue;
@@ -1956,12 +1952,12 @@ namespace BradeDor
                     foreach (string line in lines)
                         commentsForUser.AppendText(line);
                 }
-                if (firstDivA != null) divs[a].Text = firstDivA.ToString();
-                if (firstDivB != null) divs[b].Text = firstDivB.ToString();
+                if (first[0] != null) divs[a].Text = first[0].ToString();
+                if (first[1] != null) divs[b].Text = first[1].ToString();
                 if (pll == 1)
-                    textBox_FB1.Text = firstFbdiv.Value.ToString("N11");
+                    textBox_FB1.Text = first[2].Value.ToString("N11");
                 else
-                    textBox_FB2.Text = firstFbdiv.Value.ToString("N11");
+                    textBox_FB2.Text = first[2].Value.ToString("N11");
             }
         }
     }

@@ -34,6 +34,10 @@ namespace BradeDor.Tests
                     Assert.Equal("Disabled", form.Shows("comboBox_OutMode1"));
                     Assert.Equal("Disabled", form.Shows("comboBox_OutMode4"));
                     Assert.False(form.Get<ToolStripMenuItem>("enablePollingToolStripMenuItem").Checked);
+
+                    // Configure does nothing without a board.
+                    form.Get<Button>("button_Write").PerformClick();
+                    Assert.DoesNotContain("Write All", form.Shows("txtDump"));
                 }
             }
             finally
