@@ -12,7 +12,6 @@ namespace BradeDor
         static void Main()
         {
             Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Zephyr_Advanced());
         }
     }

@@ -1527,6 +1527,29 @@ namespace BradeDor
             }
         }
 
+        /// <summary>
+        /// The body the field handlers share: toRegisters puts the field into the register model,
+        /// then the register labels and, where the field changes a frequency, the frequency fields
+        /// follow.
+        /// </summary>
+        private void fieldChanged(string handlerName, Action toRegisters, bool frequencies)
+        {
+            if (!eventsEnabled)
+            {
+                return;
+            }
+            try
+            {
+                toRegisters();
+                UpdateRegisterLabels();
+                if (frequencies) updateFrequencyFields();
+            }
+            catch (Exception err)
+            {
+                reportException(handlerName, "", err);
+            }
+        }
+
         private void comboBox_OutMode1_SelectedIndexChanged(object sender, EventArgs e)
         {
             outModeChanged(1, textBox_Out1, comboBox_OutMode1);
@@ -1552,105 +1575,46 @@ namespace BradeDor
         /// </summary>
         private void outModeChanged(int output, TextBox textBox, ComboBox comboBox)
         {
-            if (!eventsEnabled)
-            {
-                return;
-            }
-            try
+            fieldChanged("comboBox_OutMode" + output + "_SelectedIndexChanged()", delegate
             {
                 t2r_outMode(output);
                 validateOutField(output, textBox, comboBox);
-                UpdateRegisterLabels();
-                updateFrequencyFields();
-            }
-            catch (Exception err)
-            {
-                reportException("comboBox_OutMode" + output + "_SelectedIndexChanged()", "", err);
-            }
+            }, true);
         }
 
         private void comboBox_OutModeRef_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!eventsEnabled)
-            {
-                return;
-            }
-            try
-            {
-                t2r_refOutMode();
-                UpdateRegisterLabels();
-                updateFrequencyFields();
-            }
-            catch (Exception err)
-            {
-                reportException("comboBox_OutModeRef_SelectedIndexChanged()", "", err);
-            }
+            fieldChanged("comboBox_OutModeRef_SelectedIndexChanged()", t2r_refOutMode, true);
         }
 
         private void textBox_Div1_TextChanged(object sender, EventArgs e)
         {
-            outDivChanged(1);
+            fieldChanged("textBox_Div1_TextChanged()", () => t2r_outDiv(1), true);
         }
 
         private void textBox_Div2_TextChanged(object sender, EventArgs e)
         {
-            outDivChanged(2);
+            fieldChanged("textBox_Div2_TextChanged()", () => t2r_outDiv(2), true);
         }
 
         private void textBox_Div3_TextChanged(object sender, EventArgs e)
         {
-            outDivChanged(3);
+            fieldChanged("textBox_Div3_TextChanged()", () => t2r_outDiv(3), true);
         }
 
         private void textBox_Div4_TextChanged(object sender, EventArgs e)
         {
-            outDivChanged(4);
-        }
-
-        private void outDivChanged(int output)
-        {
-            if (!eventsEnabled)
-            {
-                return;
-            }
-            try
-            {
-                t2r_outDiv(output);
-                UpdateRegisterLabels();
-                updateFrequencyFields();
-            }
-            catch (Exception err)
-            {
-                reportException("textBox_Div" + output + "_TextChanged()", "", err);
-            }
+            fieldChanged("textBox_Div4_TextChanged()", () => t2r_outDiv(4), true);
         }
 
         private void textBox_FB1_TextChanged(object sender, EventArgs e)
         {
-            fbdivChanged(1);
+            fieldChanged("textBox_FB1_TextChanged()", () => t2r_fbdiv(1), true);
         }
 
         private void textBox_FB2_TextChanged(object sender, EventArgs e)
         {
-            fbdivChanged(2);
-        }
-
-        private void fbdivChanged(int pll)
-        {
-            if (!eventsEnabled)
-            {
-                return;
-            }
-            try
-            {
-                t2r_fbdiv(pll);
-                UpdateRegisterLabels();
-                updateFrequencyFields();
-            }
-            catch (Exception err)
-            {
-                reportException("textBox_FB" + pll + "_TextChanged()", "", err);
-            }
+            fieldChanged("textBox_FB2_TextChanged()", () => t2r_fbdiv(2), true);
         }
 
         private void textBox_Range1_TextChanged(object sender, EventArgs e)
@@ -1668,20 +1632,11 @@ namespace BradeDor
         /// </summary>
         private void rangeChanged(int pll)
         {
-            if (!eventsEnabled)
-            {
-                return;
-            }
-            try
+            fieldChanged("textBox_Range" + pll + "_TextChanged()", delegate
             {
                 t2r_range(pll);
                 r2t_kvcoBand(pll);
-                UpdateRegisterLabels();
-            }
-            catch (Exception err)
-            {
-                reportException("textBox_Range" + pll + "_TextChanged()", "", err);
-            }
+            }, false);
         }
 
         private void textBox_VCOFreq1_TextChanged(object sender, EventArgs e)
@@ -1732,123 +1687,37 @@ namespace BradeDor
 
         private void numericUpDown_RefDiv_ValueChanged(object sender, EventArgs e)
         {
-            if (!eventsEnabled)
-            {
-                return;
-            }
-            try
-            {
-                t2r_refDiv();
-                UpdateRegisterLabels();
-                updateFrequencyFields();
-            }
-            catch (Exception err)
-            {
-                reportException("numericUpDown_RefDiv_ValueChanged()", "", err);
-            }
+            fieldChanged("numericUpDown_RefDiv_ValueChanged()", t2r_refDiv, true);
         }
 
         private void textBox_ExtRef_TextChanged(object sender, EventArgs e)
         {
-            if (!eventsEnabled)
-            {
-                return;
-            }
-            try
-            {
-                t2r_refin();
-                UpdateRegisterLabels();
-                updateFrequencyFields();
-            }
-            catch (Exception err)
-            {
-                reportException("textBox_ExtRef_TextChanged()", "", err);
-            }
+            fieldChanged("textBox_ExtRef_TextChanged()", t2r_refin, true);
         }
 
         private void checkBox_DiffInput_CheckedChanged(object sender, EventArgs e)
         {
-            if (!eventsEnabled)
-            {
-                return;
-            }
-            try
-            {
-                t2r_diffRefSel();
-                UpdateRegisterLabels();
-            }
-            catch (Exception err)
-            {
-                reportException("checkBox_DiffInput_CheckedChanged()", "", err);
-            }
+            fieldChanged("checkBox_DiffInput_CheckedChanged()", t2r_diffRefSel, false);
         }
 
         private void textBox_ChipID_TextChanged(object sender, EventArgs e)
         {
-            if (!eventsEnabled)
-            {
-                return;
-            }
-            try
-            {
-                t2r_chipId();
-                UpdateRegisterLabels();
-            }
-            catch (Exception err)
-            {
-                reportException("textBox_ChipID_TextChanged()", "", err);
-            }
+            fieldChanged("textBox_ChipID_TextChanged()", t2r_chipId, false);
         }
 
         private void textBox_CMOSTrim_TextChanged(object sender, EventArgs e)
         {
-            if (!eventsEnabled)
-            {
-                return;
-            }
-            try
-            {
-                registers.setCmosEdgeTrim(Convert.ToInt32(textBox_CMOSTrim.Text));
-                UpdateRegisterLabels();
-            }
-            catch (Exception err)
-            {
-                reportException("textBox_CMOSTrim_TextChanged()", "", err);
-            }
+            fieldChanged("textBox_CMOSTrim_TextChanged()", () => registers.setCmosEdgeTrim(Convert.ToInt32(textBox_CMOSTrim.Text)), false);
         }
 
         private void textBox_CapTrim_TextChanged(object sender, EventArgs e)
         {
-            if (!eventsEnabled)
-            {
-                return;
-            }
-            try
-            {
-                registers.setXtal1Cap(Convert.ToInt32(textBox_Xtal1CapTrim.Text));
-                UpdateRegisterLabels();
-            }
-            catch (Exception err)
-            {
-                reportException("textBox_CapTrim_TextChanged()", "", err);
-            }
+            fieldChanged("textBox_CapTrim_TextChanged()", () => registers.setXtal1Cap(Convert.ToInt32(textBox_Xtal1CapTrim.Text)), false);
         }
 
         private void textBox_CrystalGain_TextChanged(object sender, EventArgs e)
         {
-            if (!eventsEnabled)
-            {
-                return;
-            }
-            try
-            {
-                registers.setXtal1Gain(Convert.ToInt32(textBox_Xtal1Gain.Text));
-                UpdateRegisterLabels();
-            }
-            catch (Exception err)
-            {
-                reportException("textBox_CrystalGain_TextChanged()", "", err);
-            }
+            fieldChanged("textBox_CrystalGain_TextChanged()", () => registers.setXtal1Gain(Convert.ToInt32(textBox_Xtal1Gain.Text)), false);
         }
 
         private void label_refIn_textChanged(object sender, EventArgs e)
