@@ -604,8 +604,7 @@ namespace BradeDor
         private void SaveSettings(int option)
         {
             string origName = saveFileDialog1.FileName;
-            saveFileDialog1.ShowDialog();
-            if (saveFileDialog1.FileName != "")
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 StreamWriter sw1 = new StreamWriter(saveFileDialog1.FileName);
 

@@ -251,16 +251,18 @@ namespace BradeDor
             }
             #region "Save File Status Message"
 
-            // A new handler is added on each initialize() call, so after several reconnects one
-            // save prints the message several times.
-            saveFileDialog1.FileOk += new System.ComponentModel.CancelEventHandler(delegate (object sender, System.ComponentModel.CancelEventArgs e) {
-                if (!e.Cancel)
-                {
-                    txtDump.AppendText("Save Successful.\r\n");
-                }
-            });
+            saveFileDialog1.FileOk -= saveFileDialog1_FileOk;
+            saveFileDialog1.FileOk += saveFileDialog1_FileOk;
             #endregion
             myComboBox_Xtal2Enable_SelectedIndexChanged();
+        }
+
+        private void saveFileDialog1_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (!e.Cancel)
+            {
+                txtDump.AppendText("Save Successful.\r\n");
+            }
         }
 
         private double[] XilinxRates = { 12.5, 11.25, 10.3125, 8.500 };

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -121,6 +122,41 @@ namespace BradeDor.Tests
                     Assert.Contains("Successfully loaded config file.", form.Shows("txtDump"));
                     Assert.Equal("30", form.Shows("textBox_Div1"));
                     Assert.Equal(30, form.Reg(5) & 0xFF);
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void CancelOnSaveWritesNoFile()
+        {
+            string preset = Path.GetFullPath("lansatix_config");
+            File.Delete(preset);
+            using (Zephyr_Advanced form = Board.Start())
+            {
+                Board.Answer(() => form.Menu("saveAllRegistersToolStripMenuItem"), box => Board.Press(box, "Cancel"));
+
+                Assert.False(File.Exists(preset));
+            }
+        }
+
+        [Fact]
+        public void SaveAfterSelectHardwareReportsOnce()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "zephyr_" + Guid.NewGuid().ToString("N") + ".txt");
+            try
+            {
+                using (Zephyr_Advanced form = Board.Start())
+                {
+                    form.Menu("selectHardwareToolStripMenuItem");
+
+                    Board.Answer(() => form.Menu("saveAllRegistersToolStripMenuItem"), box => ChooseFile(box, path, "Save"));
+
+                    Assert.True(File.Exists(path));
+                    Assert.Single(Regex.Matches(form.Shows("txtDump"), "Save Successful"));
                 }
             }
             finally
