@@ -19,6 +19,6 @@ namespace BradeDor
         public DeviceCommException(string message, Exception inner) : base(message, inner) { }
         protected DeviceCommException(
           SerializationInfo info,
-          StreamingContext context) { }
+          StreamingContext context) : base(info, context) { }
     }
 }

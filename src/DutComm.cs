@@ -135,7 +135,7 @@ namespace BradeDor
       regMap.Add(getKeyVtune_ref(2), new Parameter(0xE, 0x3, 0x6, 0x1));
 
       regMap.Add(getKeyPllLock(1), new Parameter(0xF, 0x2, 0x5, 0x1));
-      regMap.Add(getKeyPllLock(2), new Parameter(0xF, 0x2, 0x7, 0x1));
+      regMap.Add(getKeyPllLock(2), new Parameter(0xF, 0x2, 0x6, 0x1));
 
       regMap.Add(getKeyOE(1), new Parameter(0x2, 0x1, 0x1, 0x1));
       regMap.Add(getKeyOE(2), new Parameter(0x2, 0x1, 0x3, 0x1));
@@ -1386,8 +1386,9 @@ namespace BradeDor
       // Send Write Command/Size/Data
         za.WriteFTDI(cmd_WRITE + System.Convert.ToString(reg, 2).PadLeft(4, '0') + System.Convert.ToString(za.registers.getRegSize(reg), 2).PadLeft(4, '0') + data);         // Write (4 bits - 0010) | Reg (4 bits) | Block Size (4 bits) | Payload (arbiturary bits)
 
-      // Response ACK/NAK
-        za.ReadFTDI(4);
+      // Response ACK/NAK: 0000 acknowledges the write
+        if (za.ReadFTDI(4) != "0000")
+          throw new DeviceCommException("Register write not acknowledged.");
       }
       catch
       {
@@ -1436,9 +1437,9 @@ namespace BradeDor
           }
         }
 
-        // Three short reads end in DeviceCommException instead of passing a truncated string on to
-        // the Substring calls.
-        if (failureCount == 3)
+        // A fourth short read ends in DeviceCommException instead of passing a truncated string on
+        // to the Substring calls.
+        if (readFTDI_data.Length != regSize * 8)
           throw new DeviceCommException("USB communication failure.");
 
         readFTDI_data = reverse(readFTDI_data);                                  // The FTDI data was just shifted in from DUT... reorder.
@@ -1546,9 +1547,9 @@ namespace BradeDor
       }
       catch (DeviceCommException e)
       {
-        // Bus errors are logged and turned into "" here, so the getters above never see them.
+        // Bus errors are logged and passed on to the getters above.
         System.Console.WriteLine("Exception caught: {0}", e);
-        return "";
+        throw;
       }
     }
 

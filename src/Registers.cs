@@ -470,7 +470,7 @@ namespace BradeDor
         public void setRefDiv(int val)
         {
             // Stored as the divider minus 1, so 1-16 maps to 0-15. A value of 0 becomes -1, which
-            // setBits does not reject, so it is written into the register.
+            // setBits rejects, so the register keeps its divider.
             this.setBits(3, 20, 4, val - 1);
             this.regValues2RegBytes();
         }
@@ -1060,8 +1060,8 @@ namespace BradeDor
         // PLL[1|2]LOCK (Read Only) Getter
         public int getPllLock(int pll)
         {
-            // The lock bits for PLL1 and PLL2 are read two bits apart, at bits 21 and 23.
-            int lsb = 21 + 2 * (pll - 1);
+            // The lock bits for PLL1 and PLL2 are bits 21 and 22.
+            int lsb = 21 + (pll - 1);
             return this.getBits(15, lsb, 1);
         }
 
@@ -1158,8 +1158,8 @@ namespace BradeDor
                 errorWindow.AppendText("setBits: register overflow or underflow. No action taken.\r\n");
                 return;
             }
-            //Check if the desired value needs more bits
-            if (value > ((1 << bitLength) - 1))
+            //Check if the desired value is negative or needs more bits
+            if (value < 0 || value > ((1 << bitLength) - 1))
             {
                 errorWindow.AppendText("setBits: not enough bits to encode value. No action taken.\r\n");
                 return;

@@ -59,8 +59,9 @@ namespace BradeDor
                 dut.setOE(1, checkValue);
                 registers.setOe(1, checkValue, (Convert.ToInt32(registers.getOe_override(1))));
             }
-            catch
+            catch (Exception err)
             {
+                reportException("OE1_CheckedChanged()", "", err);
             }
         }
 
@@ -72,8 +73,9 @@ namespace BradeDor
                 dut.setOE(2, checkValue);
                 registers.setOe(2, checkValue, (Convert.ToInt32(registers.getOe_override(2))));
             }
-            catch
+            catch (Exception err)
             {
+                reportException("OE2_CheckedChanged()", "", err);
             }
         }
 
@@ -85,8 +87,9 @@ namespace BradeDor
                 dut.setOE(3, checkValue);
                 registers.setOe(3, checkValue, (Convert.ToInt32(registers.getOe_override(3))));
             }
-            catch
+            catch (Exception err)
             {
+                reportException("OE3_CheckedChanged()", "", err);
             }
         }
 
@@ -98,8 +101,9 @@ namespace BradeDor
                 dut.setOE(4, checkValue);
                 registers.setOe(4, checkValue, (Convert.ToInt32(registers.getOe_override(4))));
             }
-            catch
+            catch (Exception err)
             {
+                reportException("OE4_CheckedChanged()", "", err);
             }
         }
 
@@ -111,8 +115,9 @@ namespace BradeDor
                 dut.setOERef(checkValue);
                 registers.setOeRef(checkValue, (Convert.ToInt32(registers.getOeRef_override())));
             }
-            catch
+            catch (Exception err)
             {
+                reportException("OERef_CheckedChanged()", "", err);
             }
         }
 
@@ -124,8 +129,9 @@ namespace BradeDor
                 dut.setOEOverride(1, checkValue);
                 registers.setOe(1, (Convert.ToInt32(dut.getOE(1))), checkValue);
             }
-            catch
+            catch (Exception err)
             {
+                reportException("OE1_override_CheckedChanged()", "", err);
             }
         }
 
@@ -137,8 +143,9 @@ namespace BradeDor
                 dut.setOEOverride(2, checkValue);
                 registers.setOe(2, (Convert.ToInt32(dut.getOE(2))), checkValue);
             }
-            catch
+            catch (Exception err)
             {
+                reportException("OE2_override_CheckedChanged()", "", err);
             }
         }
 
@@ -150,8 +157,9 @@ namespace BradeDor
                 dut.setOEOverride(3, checkValue);
                 registers.setOe(3, (Convert.ToInt32(dut.getOE(3))), checkValue);
             }
-            catch
+            catch (Exception err)
             {
+                reportException("OE3_override_CheckedChanged()", "", err);
             }
         }
 
@@ -163,8 +171,9 @@ namespace BradeDor
                 dut.setOEOverride(4, checkValue);
                 registers.setOe(4, (Convert.ToInt32(dut.getOE(4))), checkValue);
             }
-            catch
+            catch (Exception err)
             {
+                reportException("OE4_override_CheckedChanged()", "", err);
             }
         }
 
@@ -176,8 +185,9 @@ namespace BradeDor
                 dut.setOERef_override(checkValue);
                 registers.setOeRef((Convert.ToInt32(dut.getOERef())), checkValue);
             }
-            catch
+            catch (Exception err)
             {
+                reportException("OERef_override_CheckedChanged()", "", err);
             }
         }
 

@@ -256,8 +256,8 @@ namespace BradeDor
         /// <param name="regBytes">Integer array containing single bytes each</param>
         private void writeSingleRegister(int regNum, int[] regBytes)
         {
-            // Any exception, including regBytes shorter than the register size, is swallowed and
-            // nothing is written.
+            // Any exception, including regBytes shorter than the register size, is reported and
+            // passed on to the caller.
             try
             {
                 int regSize = registers.getRegSize(regNum);
@@ -270,9 +270,10 @@ namespace BradeDor
                 }
                 WriteSPI(regNum, toWrite);
             }
-            catch
+            catch (Exception err)
             {
-                
+                reportException("writeSingleRegister()", "", err);
+                throw;
             }
         }
 
@@ -296,7 +297,7 @@ namespace BradeDor
 
                 int[] regBytes = readSingleRegister(reg_pll);
                 // Byte 3 assumes the register is at least 4 bytes long; if it is shorter, or the
-                // read returned null, the catch ends the method without writing.
+                // read returned null, the catch reports it and ends the method without writing.
                 int oldVal = regBytes[3];
                 if ((oldVal & bit_mask) != 0) {
                     regBytes[3] = oldVal & (0xFF - bit_mask);
@@ -311,9 +312,9 @@ namespace BradeDor
                 regBytes[3] = oldVal & (0xFF - bit_mask);
                 writeSingleRegister(reg_pll, regBytes);
             }
-            catch
+            catch (Exception err)
             {
-                
+                reportException("resetOutDivs()", "", err);
             }
         }
 
@@ -345,9 +346,9 @@ namespace BradeDor
                 regBytes[3] = oldVal & (0xFF - bit_mask);
                 writeSingleRegister(reg_pll, regBytes);
             }
-            catch
+            catch (Exception err)
             {
-                
+                reportException("resetFbdiv()", "", err);
             }
         }
         
@@ -381,9 +382,9 @@ namespace BradeDor
                 regBytes[3] = oldVal & (0xFF - bit_mask);
                 writeSingleRegister(reg_pll, regBytes);
             }
-            catch
+            catch (Exception err)
             {
-
+                reportException("forceReset()", "", err);
             }
         }
 
@@ -394,16 +395,14 @@ namespace BradeDor
         /// <remarks></remarks>
         private int GetID()
         {
-            // The reply has 10 characters, read as a 4-bit ID followed by a slice of 8 characters
+            // The reply has 12 characters, read as a 4-bit ID followed by a slice of 8 characters
             // starting at index 4.
             WriteFTDI(Code_ReadID);
-            string response = ReadFTDI(10);
+            string response = ReadFTDI(12);
 
             try
             {
                 debugConsole.AppendText("\r\nOpto ID: " + Convert.ToInt16(response.Substring(0, 4), 2));
-                // Substring(4, 8) needs 12 characters but only 10 are read, so this can throw into
-                // the catch, which then reports a power problem and returns 0.
                 debugConsole.AppendText("\r\nFirmware Revision: " + Convert.ToInt16(response.Substring(4, 8), 2));
                 return Convert.ToInt16(response.Substring(0, 4), 2);
             }

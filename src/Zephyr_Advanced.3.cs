@@ -23,7 +23,6 @@ namespace BradeDor
             // For FTDI manipulation:
             Int32 ExpectedBitsCount = 0;
             Int32 MAX_ATTEMPTS = 6;                  // Defines the retry limit. 
-            byte[] ReadBuffer = new byte[100];       // Stores the raw data read from the FTDI buffer
 
             // Check status of FTDI value:
             if (ftStatus != FTDI.FT_STATUS.FT_OK)
@@ -54,6 +53,7 @@ namespace BradeDor
             } while ( (NumBytesAvailable < ExpectedBits) && (ExpectedBitsCount < MAX_ATTEMPTS) ); //Wait for bytes to come in .
                                                                                                    
             // Final FTDI Read step: READ:
+            byte[] ReadBuffer = new byte[NumBytesAvailable];       // Stores the raw data read from the FTDI buffer
             ftStatus = myFtdiDevice.Read(ReadBuffer, NumBytesAvailable, ref BytesRead);
 
             if (ftStatus != FTDI.FT_STATUS.FT_OK)
@@ -63,12 +63,10 @@ namespace BradeDor
                 return null;
             }
             
-            // A timeout is detected by the loop counter reaching MAX_ATTEMPTS, not by the byte
-            // count. Whatever was read on a timed-out call is still taken out of the driver queue
-            // and then discarded, and the caller gets "" rather than null. The counter also equals
-            // MAX_ATTEMPTS when the expected bytes arrive on exactly the sixth poll, so that case
-            // returns "" as well.
-            if (ExpectedBitsCount == MAX_ATTEMPTS)
+            // A timeout is detected by the byte count falling short after MAX_ATTEMPTS polls.
+            // Whatever was read on a timed-out call is still taken out of the driver queue and
+            // then discarded, and the caller gets "" rather than null.
+            if (NumBytesAvailable < ExpectedBits)
             {
                    return "";
             }
@@ -83,7 +81,7 @@ namespace BradeDor
             }
 
             // Format Read bits into 1's and 0's
-            for (Int32 i = 0; i < NumBytesAvailable; i++)
+            for (Int32 i = 0; i < BytesRead; i++)
             {
                 // Only bit 1 of each received byte carries data. For example, 0x02 or 0xFF gives
                 // '1', and 0x00 or 0xFD gives '0'.
@@ -832,10 +830,9 @@ namespace BradeDor
                 switch (output)
                 {
                     case 1:
-                        double divide_val = Convert.ToDouble(textBox_Div1.Text);
+                        double.TryParse(textBox_Div1.Text, out double divide_val);
                         // When the half-step flag is set, "4.5" is shown no matter what integer
-                        // divider is stored. Text that does not parse as a number raises an error
-                        // here before the field is refreshed.
+                        // divider is stored. Text that does not parse as a number is replaced too.
                         if (registers.getOut4p5Mode(output) == 1)
                         {
                             textBox_Div1.Text = "4.5";
@@ -846,7 +843,7 @@ namespace BradeDor
                         }
                         break;
                     case 2:
-                        divide_val = Convert.ToDouble(textBox_Div2.Text);
+                        double.TryParse(textBox_Div2.Text, out divide_val);
                         if (registers.getOut4p5Mode(output) == 1)
                         {
                             textBox_Div2.Text = "4.5";
@@ -857,7 +854,7 @@ namespace BradeDor
                         }
                         break;
                     case 3:
-                        divide_val = Convert.ToDouble(textBox_Div3.Text);
+                        double.TryParse(textBox_Div3.Text, out divide_val);
                         if (registers.getOut4p5Mode(output) == 1)
                         {
                             textBox_Div3.Text = "4.5";
@@ -868,7 +865,7 @@ namespace BradeDor
                         }
                         break;
                     case 4:
-                        divide_val = Convert.ToDouble(textBox_Div4.Text);
+                        double.TryParse(textBox_Div4.Text, out divide_val);
                         if (registers.getOut4p5Mode(output) == 1)
                         {
                             textBox_Div4.Text = "4.5";

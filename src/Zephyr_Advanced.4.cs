@@ -1086,7 +1086,7 @@ namespace BradeDor
                 // then the smallest dac trim value is selected whereas the highest value
                 // for dactrim is desired if we can't get into the targetV range
                 // saturation means dac[i] and dac[i+1] = measured ADC value (assume saturated)
-                if ((delta < minDifference) && (measV > 0.25))
+                if ((delta <= minDifference) && (measV > 0.25))
                 {
                     adcVal = measV;
                     minDifference = delta;
@@ -1180,72 +1180,73 @@ namespace BradeDor
         private void Diagnostics()
         {
             int i = 0;
+            long reg15 = 0;
             double[] adcVals = new double[8];
             WriteSPI(0x0c, "00100000000000000000000000000000"); // writes zone pll 1 to gpio
             WriteSPI(0x03, "00000000000000000000000000000000");//power saving for zone
             WriteSPI(0x03, "00000000000000001000000000000000");//enables power saving for zone
-            // Polling has no timeout. Each pass reads 0x0f twice, once for the value and once for
-            // the done bit, so the value kept can come from the read before the bit was seen.
+            // Polling has no timeout. Each pass reads 0x0f once, and the value kept comes from the
+            // same read as the done bit.
             do
             {
                 i++;
-                adcVals[0] = Convert.ToDouble(StringToReg(ReadSPI(0x0f)) & 0x0FFF);
+                adcVals[0] = Convert.ToDouble((reg15 = StringToReg(ReadSPI(0x0f))) & 0x0FFF);
             }
-            while (Convert.ToDouble(StringToReg(ReadSPI(0x0f)) & 0x10000) != 0x10000);
+            while ((reg15 & 0x10000) != 0x10000);
             WriteSPI(0x0c, "00100100000000000000000000000000");//changes zone to pll 2
             WriteSPI(0x03, "00000000000000000000000000000000");
             WriteSPI(0x03, "00000000000000001000000000000000");
             do
             {
                 i++;
-                adcVals[1] = Convert.ToDouble(StringToReg(ReadSPI(0x0f)) & 0x0FFF);
+                adcVals[1] = Convert.ToDouble((reg15 = StringToReg(ReadSPI(0x0f))) & 0x0FFF);
             }
-            while (Convert.ToDouble(StringToReg(ReadSPI(0x0f)) & 0x10000) != 0x10000);
+            while ((reg15 & 0x10000) != 0x10000);
             WriteSPI(0x0c, "00100000000000000000000000000000");//changes zone to BIAS
             WriteSPI(0x03, "00000000000000000000000000000000");
             WriteSPI(0x03, "00000000000000001000000000000000");
             do
             {
                 i++;
-                adcVals[2] = Convert.ToDouble(StringToReg(ReadSPI(0x0f)) & 0x0FFF);
+                adcVals[2] = Convert.ToDouble((reg15 = StringToReg(ReadSPI(0x0f))) & 0x0FFF);
             }
-            while (Convert.ToDouble(StringToReg(ReadSPI(0x0f)) & 0x10000) != 0x10000);
+            while ((reg15 & 0x10000) != 0x10000);
             WriteSPI(0x0c, "00101000000000000000000000000000");//changes zone to PLL1_R
             WriteSPI(0x03, "00000000000000000000000000000000");
             WriteSPI(0x03, "00000000000000001000000000000000");
             do
             {
                 i++;
-                adcVals[3] = Convert.ToDouble(StringToReg(ReadSPI(0x0f)) & 0x0FFF);
+                adcVals[3] = Convert.ToDouble((reg15 = StringToReg(ReadSPI(0x0f))) & 0x0FFF);
             }
-            while (Convert.ToDouble(StringToReg(ReadSPI(0x0f)) & 0x10000) != 0x10000);
+            while ((reg15 & 0x10000) != 0x10000);
             WriteSPI(0x0c, "00101100000000000000000000000000");//changes zone to PLL2_R
             WriteSPI(0x03, "00000000000000000000000000000000");
             WriteSPI(0x03, "00000000000000001000000000000000");
             do
             {
                 i++;
-                adcVals[4] = Convert.ToDouble(StringToReg(ReadSPI(0x0f)) & 0x0FFF);
+                adcVals[4] = Convert.ToDouble((reg15 = StringToReg(ReadSPI(0x0f))) & 0x0FFF);
             }
-            while (Convert.ToDouble(StringToReg(ReadSPI(0x0f)) & 0x10000) != 0x10000);
+            while ((reg15 & 0x10000) != 0x10000);
             WriteSPI(0x0c, "00110000000000000000000000000000");//changes zone to OSCIN
             WriteSPI(0x03, "00000000000000000000000000000000");
             WriteSPI(0x03, "00000000000000001000000000000000");
             do
             {
                 i++;
-                adcVals[5] = Convert.ToDouble(StringToReg(ReadSPI(0x0f)) & 0x0FFF);
+                adcVals[5] = Convert.ToDouble((reg15 = StringToReg(ReadSPI(0x0f))) & 0x0FFF);
             }
-            while (Convert.ToDouble(StringToReg(ReadSPI(0x0f)) & 0x10000) != 0x10000);
+            while ((reg15 & 0x10000) != 0x10000);
             WriteSPI(0x0c, "01111000000000000000000000000000");//changes zone to OSCOUT
             WriteSPI(0x03, "00000000000000000000000000000000");
             WriteSPI(0x03, "00000000000000001000000000000000");
             do
             {
                 i++;
-                adcVals[6] = Convert.ToDouble(StringToReg(ReadSPI(0x0f)) & 0x0FFF);
+                adcVals[6] = Convert.ToDouble((reg15 = StringToReg(ReadSPI(0x0f))) & 0x0FFF);
             }
-            while (Convert.ToDouble(StringToReg(ReadSPI(0x0f)) & 0x10000) != 0x10000);
+            while ((reg15 & 0x10000) != 0x10000);
             WriteSPI(0x0c, "00111100000000000000000000000000");//changes zone to GPIO
             // The GPIO zone is forced high before its conversion starts.
             WriteSPI(0x0e, "01000000000000000000000000000000");//sets GPIO to alwaysHigh
@@ -1254,9 +1255,9 @@ namespace BradeDor
             do
             {
                 i++;
-                adcVals[7] = Convert.ToDouble(StringToReg(ReadSPI(0x0f)) & 0x0FFF);
+                adcVals[7] = Convert.ToDouble((reg15 = StringToReg(ReadSPI(0x0f))) & 0x0FFF);
             }
-            while (Convert.ToDouble(StringToReg(ReadSPI(0x0f)) & 0x10000) != 0x10000);
+            while ((reg15 & 0x10000) != 0x10000);
             // Raw counts are divided by 698 to get volts. For example, 768 counts shows as about
             // 1.10.
             label_ADC0.Text = Convert.ToString(adcVals[0] / 698);

@@ -415,24 +415,24 @@ namespace BradeDor
                     ftStatus = myFtdiDevice.SetDataCharacteristics(FTD2XX_NET.FTDI.FT_DATA_BITS.FT_BITS_8, FTD2XX_NET.FTDI.FT_STOP_BITS.FT_STOP_BITS_1, FTD2XX_NET.FTDI.FT_PARITY.FT_PARITY_NONE);
                     if (ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                     {
-                        Console.WriteLine("Failed to set data characteristics (error " + ftStatus + ")");
-                        Console.ReadKey();
+                        debugConsole.AppendText("\r\nFailed to set data characteristics (error " + ftStatus + ")");
+                        myFtdiDevice.Close();
                         return;
                     }
 
                     ftStatus = myFtdiDevice.SetFlowControl(FTD2XX_NET.FTDI.FT_FLOW_CONTROL.FT_FLOW_NONE, 0x11, 0x13);
                     if (ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                     {
-                        Console.WriteLine("Failed to set flow control (error " + ftStatus + ")");
-                        Console.ReadKey();
+                        debugConsole.AppendText("\r\nFailed to set flow control (error " + ftStatus + ")");
+                        myFtdiDevice.Close();
                         return;
                     }
 
                     ftStatus = myFtdiDevice.SetTimeouts(1000, 1000);
                     if (ftStatus != FTD2XX_NET.FTDI.FT_STATUS.FT_OK)
                     {
-                        Console.WriteLine("Failed to set timeouts (error " + ftStatus + ")");
-                        Console.ReadKey();
+                        debugConsole.AppendText("\r\nFailed to set timeouts (error " + ftStatus + ")");
+                        myFtdiDevice.Close();
                         return;
                     }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -55,6 +56,13 @@ namespace BradeDor.Tests
                     Assert.Equal(2, Convert.ToInt32(form.dut.getDacTrim(1, band), 2));
                 Assert.Contains("PLL1 calibration complete.", form.Shows("txtDump"));
                 Assert.Equal(2, form.registers.getDacTrim(1, 27));
+
+                // While FSEL selects band 0, the ADC reads the same for every trim of band 5, as
+                // in saturation: the highest trim is kept.
+                form.dut.setFsel(1, 0);
+                typeof(Zephyr_Advanced).GetMethod("searchForBestDacTrimVal", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { 5, 4, 1 });
+                Assert.Equal(3, Convert.ToInt32(form.dut.getDacTrim(1, 5), 2));
             }
         }
 

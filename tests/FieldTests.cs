@@ -71,6 +71,10 @@ namespace BradeDor.Tests
 
                 form.Set("textBox_Mash1", "-1");
                 Assert.Equal(Color.Yellow, form.Get<TextBox>("textBox_Mash1").BackColor);
+
+                // A negative band is refused and leaves M1, beside it in register 7, as it was.
+                form.Set("textBox_Range1", "-1");
+                Assert.Equal(7, form.registers.getM(1));
             }
         }
 

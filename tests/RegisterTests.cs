@@ -16,6 +16,9 @@ namespace BradeDor.Tests
             using (Zephyr_Advanced form = Board.Start())
             {
                 form.dut.setM(1, 5);
+                // Three replies nobody read (144 bytes) wait in the receive queue.
+                for (int i = 0; i < 3; i++)
+                    form.WriteFTDI("000100010110");
                 form.dut.setFsel(2, 17);
                 Assert.NotEqual("5", form.Shows("textBox_Mash1"));
 
@@ -25,6 +28,10 @@ namespace BradeDor.Tests
                 Assert.Equal("17", form.Shows("textBox_Range2"));
                 // Register 7 bits 29-31 hold M1.
                 Assert.StartsWith("101", form.Shows("label_07_01"));
+
+                // Unplugged: the getter passes the USB failure on.
+                form.Get<FTD2XX_NET.FTDI>("myFtdiDevice").Close();
+                Assert.Throws<DeviceCommException>(() => form.dut.getM(1));
             }
         }
 
@@ -73,12 +80,16 @@ namespace BradeDor.Tests
             using (Zephyr_Advanced form = Board.Start(polling: true))
             {
                 form.dut.setVco_pu(1, 0);
+                form.dut.setVco_pu(2, 1);
                 form.dut.setOE(2, 0);
                 Assert.True(Board.WaitFor(() => !form.Get<RadioButton>("radioButtonPLL1").Checked && !form.Get<CheckBox>("OE2").Checked));
+                Assert.True(Board.WaitFor(() => form.Get<RadioButton>("radioButtonPLL2").Checked));
 
                 form.dut.setVco_pu(1, 1);
+                form.dut.setVco_pu(2, 0);
                 form.dut.setOE(2, 1);
                 Assert.True(Board.WaitFor(() => form.Get<RadioButton>("radioButtonPLL1").Checked && form.Get<CheckBox>("OE2").Checked));
+                Assert.True(Board.WaitFor(() => !form.Get<RadioButton>("radioButtonPLL2").Checked));
                 Assert.True(Board.WaitFor(() => form.Shows("label_06_04") == Convert.ToString(form.Reg(6) & 0xFF, 2).PadLeft(8, '0')));
                 Assert.Equal('1', form.Shows("label_06_04")[5]);
 

@@ -225,7 +225,7 @@ namespace FTD2XX_NET
                         return (regs[1] & ~(0xFFUL << 40)) | (122UL << 40);
                     case 15:
                         // PLLn lock follows that PLL's VCO power-up bit (bit 2 of register 6 or 8).
-                        return regs[15] | (bits(regs[6], 2, 1) << 21) | (bits(regs[8], 2, 1) << 23);
+                        return regs[15] | (bits(regs[6], 2, 1) << 21) | (bits(regs[8], 2, 1) << 22);
                     default:
                         return regs[reg];
                 }
