@@ -1694,13 +1694,13 @@ namespace BradeDor
     /// </summary>
     private string reverse(string str)
     {
-      string nytStr = "";
+      string newStr = "";
       int length = str.Length;
 
       for (int i = length - 1; i >= 0; i--)
-        nytStr = nytStr + str.Substring(i, 1);
+        newStr = newStr + str.Substring(i, 1);
 
-      return nytStr;
+      return newStr;
     }
   }
 }

@@ -722,16 +722,16 @@ namespace BradeDor
             int reg = 6 + 2 * (pll - 1);
 
             //Get the two portions (int and frac) from their respective locations
-            int istream_integer_part = getBits(reg, 32, 8);
+            int intPart = getBits(reg, 32, 8);
             int fracPart = getBits(reg, 4, 28);
 
 
             // Stored integer parts 0-22 are treated as 256-278, so the range that round-trips is
             // 23-278.
-            if (istream_integer_part < 23) istream_integer_part += 256;
+            if (intPart < 23) intPart += 256;
 
             //Add int part to the fractional part with the appropriate shifts
-            retVal = istream_integer_part + fracPart / (decimal)(Math.Pow(2, 28));
+            retVal = intPart + fracPart / (decimal)(Math.Pow(2, 28));
 
             return retVal;
         }

@@ -282,10 +282,10 @@ namespace BradeDor
         XtalOptions xtalOptions;
         SelectHardware hw;
         /// <summary>
-        /// j stays null until a poll handler is assigned. Code that uses it must allow for the null
-        /// case.
+        /// pollHandler stays null until a poll handler is assigned. Code that uses it must allow for
+        /// the null case.
         /// </summary>
-        PollHandler j = null;
+        PollHandler pollHandler = null;
         bool disableValidateOut;
         int FormInitializer;
 

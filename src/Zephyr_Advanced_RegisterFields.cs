@@ -21,7 +21,7 @@ namespace BradeDor
             int debugCount = 0;
          
             // For FTDI manipulation:
-            Int32 ExpectedBitsCount = 0;
+            Int32 attemptCount = 0;
             Int32 MAX_ATTEMPTS = 6;                  // Defines the retry limit. 
 
             // Check status of FTDI value:
@@ -45,12 +45,12 @@ namespace BradeDor
             do
             {
                 ftStatus = myFtdiDevice.GetRxBytesAvailable(ref NumBytesAvailable);
-                ExpectedBitsCount++;
+                attemptCount++;
                 System.Threading.Thread.Sleep(15);
                 
-                Debugger.printvv("ExpectedBitsCount: " + ExpectedBitsCount);
+                Debugger.printvv("attemptCount: " + attemptCount);
                 Debugger.printv("NumBytesAvailable = " + NumBytesAvailable);    
-            } while ( (NumBytesAvailable < ExpectedBits) && (ExpectedBitsCount < MAX_ATTEMPTS) ); //Wait for bytes to come in .
+            } while ( (NumBytesAvailable < ExpectedBits) && (attemptCount < MAX_ATTEMPTS) ); //Wait for bytes to come in .
                                                                                                    
             // Final FTDI Read step: READ:
             byte[] ReadBuffer = new byte[NumBytesAvailable];       // Stores the raw data read from the FTDI buffer
@@ -163,107 +163,107 @@ namespace BradeDor
             try
             {
                 int addr = 0;
-                string hexStr = dut.getRegisterContents(addr);
+                string bitStr = dut.getRegisterContents(addr);
 
                 // AR_0
-                label_00_00.Text = hexStr.Substring(0, 8);
-                label_00_01.Text = hexStr.Substring(8, 8);
-                label_00_02.Text = hexStr.Substring(16, 8);
-                label_00_03.Text = hexStr.Substring(24, 8);
+                label_00_00.Text = bitStr.Substring(0, 8);
+                label_00_01.Text = bitStr.Substring(8, 8);
+                label_00_02.Text = bitStr.Substring(16, 8);
+                label_00_03.Text = bitStr.Substring(24, 8);
                 // AR_1
-                hexStr = dut.getRegisterContents(++addr);
-                label_01_00.Text = hexStr.Substring(0, 8);
-                label_01_01.Text = hexStr.Substring(8, 8);
-                label_01_02.Text = hexStr.Substring(16, 8);
-                label_01_03.Text = hexStr.Substring(24, 8);
-                label_01_04.Text = hexStr.Substring(32, 8);
-                label_01_05.Text = hexStr.Substring(40, 8);
+                bitStr = dut.getRegisterContents(++addr);
+                label_01_00.Text = bitStr.Substring(0, 8);
+                label_01_01.Text = bitStr.Substring(8, 8);
+                label_01_02.Text = bitStr.Substring(16, 8);
+                label_01_03.Text = bitStr.Substring(24, 8);
+                label_01_04.Text = bitStr.Substring(32, 8);
+                label_01_05.Text = bitStr.Substring(40, 8);
                 // AR_2
-                hexStr = dut.getRegisterContents(++addr);
-                label_02_00.Text = hexStr.Substring(0, 8);
-                label_02_01.Text = hexStr.Substring(8, 8);
-                label_02_02.Text = hexStr.Substring(16, 8);
+                bitStr = dut.getRegisterContents(++addr);
+                label_02_00.Text = bitStr.Substring(0, 8);
+                label_02_01.Text = bitStr.Substring(8, 8);
+                label_02_02.Text = bitStr.Substring(16, 8);
                 // AR_3
-                hexStr = dut.getRegisterContents(++addr);
-                label_03_00.Text = hexStr.Substring(0, 8);
-                label_03_01.Text = hexStr.Substring(8, 8);
-                label_03_02.Text = hexStr.Substring(16, 8);
-                label_03_03.Text = hexStr.Substring(24, 8);
+                bitStr = dut.getRegisterContents(++addr);
+                label_03_00.Text = bitStr.Substring(0, 8);
+                label_03_01.Text = bitStr.Substring(8, 8);
+                label_03_02.Text = bitStr.Substring(16, 8);
+                label_03_03.Text = bitStr.Substring(24, 8);
                 // AR_4
-                hexStr = dut.getRegisterContents(++addr);
-                label_04_00.Text = hexStr.Substring(0, 8);
-                label_04_01.Text = hexStr.Substring(8, 8);
+                bitStr = dut.getRegisterContents(++addr);
+                label_04_00.Text = bitStr.Substring(0, 8);
+                label_04_01.Text = bitStr.Substring(8, 8);
                 // AR_5
-                hexStr = dut.getRegisterContents(++addr);
-                label_05_00.Text = hexStr.Substring(0, 8);
-                label_05_01.Text = hexStr.Substring(8, 8);
-                label_05_02.Text = hexStr.Substring(16, 8);
-                label_05_03.Text = hexStr.Substring(24, 8);
+                bitStr = dut.getRegisterContents(++addr);
+                label_05_00.Text = bitStr.Substring(0, 8);
+                label_05_01.Text = bitStr.Substring(8, 8);
+                label_05_02.Text = bitStr.Substring(16, 8);
+                label_05_03.Text = bitStr.Substring(24, 8);
                 // AR_6
-                hexStr = dut.getRegisterContents(++addr);
-                label_06_00.Text = hexStr.Substring(0, 8);
-                label_06_01.Text = hexStr.Substring(8, 8);
-                label_06_02.Text = hexStr.Substring(16, 8);
-                label_06_03.Text = hexStr.Substring(24, 8);
-                label_06_04.Text = hexStr.Substring(32, 8);
+                bitStr = dut.getRegisterContents(++addr);
+                label_06_00.Text = bitStr.Substring(0, 8);
+                label_06_01.Text = bitStr.Substring(8, 8);
+                label_06_02.Text = bitStr.Substring(16, 8);
+                label_06_03.Text = bitStr.Substring(24, 8);
+                label_06_04.Text = bitStr.Substring(32, 8);
                 // AR_7
-                hexStr = dut.getRegisterContents(++addr);
-                label_07_00.Text = hexStr.Substring(0, 8);
-                label_07_01.Text = hexStr.Substring(8, 8);
-                label_07_02.Text = hexStr.Substring(16, 8);
-                label_07_03.Text = hexStr.Substring(24, 8);
-                label_07_04.Text = hexStr.Substring(32, 8);
+                bitStr = dut.getRegisterContents(++addr);
+                label_07_00.Text = bitStr.Substring(0, 8);
+                label_07_01.Text = bitStr.Substring(8, 8);
+                label_07_02.Text = bitStr.Substring(16, 8);
+                label_07_03.Text = bitStr.Substring(24, 8);
+                label_07_04.Text = bitStr.Substring(32, 8);
                 // Partway through the sweep, the UI is allowed to repaint and the device gets a
                 // short pause before the remaining registers are read.
                 Application.DoEvents();
                 Thread.Sleep(10);
                 // AR_8
-                hexStr = dut.getRegisterContents(++addr);
-                label_08_00.Text = hexStr.Substring(0, 8);
-                label_08_01.Text = hexStr.Substring(8, 8);
-                label_08_02.Text = hexStr.Substring(16, 8);
-                label_08_03.Text = hexStr.Substring(24, 8);
-                label_08_04.Text = hexStr.Substring(32, 8);
+                bitStr = dut.getRegisterContents(++addr);
+                label_08_00.Text = bitStr.Substring(0, 8);
+                label_08_01.Text = bitStr.Substring(8, 8);
+                label_08_02.Text = bitStr.Substring(16, 8);
+                label_08_03.Text = bitStr.Substring(24, 8);
+                label_08_04.Text = bitStr.Substring(32, 8);
                 // AR_9
-                hexStr = dut.getRegisterContents(++addr);
-                label_09_00.Text = hexStr.Substring(0, 8);
-                label_09_01.Text = hexStr.Substring(8, 8);
-                label_09_02.Text = hexStr.Substring(16, 8);
-                label_09_03.Text = hexStr.Substring(24, 8);
-                label_09_04.Text = hexStr.Substring(32, 8);
+                bitStr = dut.getRegisterContents(++addr);
+                label_09_00.Text = bitStr.Substring(0, 8);
+                label_09_01.Text = bitStr.Substring(8, 8);
+                label_09_02.Text = bitStr.Substring(16, 8);
+                label_09_03.Text = bitStr.Substring(24, 8);
+                label_09_04.Text = bitStr.Substring(32, 8);
                 // AR_10
-                hexStr = dut.getRegisterContents(++addr);
-                label_10_00.Text = hexStr.Substring(0, 8);
-                label_10_01.Text = hexStr.Substring(8, 8);
+                bitStr = dut.getRegisterContents(++addr);
+                label_10_00.Text = bitStr.Substring(0, 8);
+                label_10_01.Text = bitStr.Substring(8, 8);
                 // AR_11
-                hexStr = dut.getRegisterContents(++addr);
-                label_11_00.Text = hexStr.Substring(0, 8);
-                label_11_01.Text = hexStr.Substring(8, 8);
-                label_11_02.Text = hexStr.Substring(16, 8);
-                label_11_03.Text = hexStr.Substring(24, 8);
+                bitStr = dut.getRegisterContents(++addr);
+                label_11_00.Text = bitStr.Substring(0, 8);
+                label_11_01.Text = bitStr.Substring(8, 8);
+                label_11_02.Text = bitStr.Substring(16, 8);
+                label_11_03.Text = bitStr.Substring(24, 8);
                 // AR_12
-                hexStr = dut.getRegisterContents(++addr);
-                label_12_00.Text = hexStr.Substring(0, 8);
-                label_12_01.Text = hexStr.Substring(8, 8);
-                label_12_02.Text = hexStr.Substring(16, 8);
-                label_12_03.Text = hexStr.Substring(24, 8);
+                bitStr = dut.getRegisterContents(++addr);
+                label_12_00.Text = bitStr.Substring(0, 8);
+                label_12_01.Text = bitStr.Substring(8, 8);
+                label_12_02.Text = bitStr.Substring(16, 8);
+                label_12_03.Text = bitStr.Substring(24, 8);
                 // AR_13
-                hexStr = dut.getRegisterContents(++addr);
-                label_13_00.Text = hexStr.Substring(0, 8);
-                label_13_01.Text = hexStr.Substring(8, 8);
-                label_13_02.Text = hexStr.Substring(16, 8);
-                label_13_03.Text = hexStr.Substring(24, 8);
+                bitStr = dut.getRegisterContents(++addr);
+                label_13_00.Text = bitStr.Substring(0, 8);
+                label_13_01.Text = bitStr.Substring(8, 8);
+                label_13_02.Text = bitStr.Substring(16, 8);
+                label_13_03.Text = bitStr.Substring(24, 8);
                 // AR_14
-                hexStr = dut.getRegisterContents(++addr);
-                label_14_00.Text = hexStr.Substring(0, 8);
-                label_14_01.Text = hexStr.Substring(8, 8);
-                label_14_02.Text = hexStr.Substring(16, 8);
-                label_14_03.Text = hexStr.Substring(24, 8);
+                bitStr = dut.getRegisterContents(++addr);
+                label_14_00.Text = bitStr.Substring(0, 8);
+                label_14_01.Text = bitStr.Substring(8, 8);
+                label_14_02.Text = bitStr.Substring(16, 8);
+                label_14_03.Text = bitStr.Substring(24, 8);
                 // AR_15
-                hexStr = dut.getRegisterContents(++addr);
-                label_15_00.Text = hexStr.Substring(0, 8);
-                label_15_01.Text = hexStr.Substring(8, 8);
-                label_15_02.Text = hexStr.Substring(16, 8);
+                bitStr = dut.getRegisterContents(++addr);
+                label_15_00.Text = bitStr.Substring(0, 8);
+                label_15_01.Text = bitStr.Substring(8, 8);
+                label_15_02.Text = bitStr.Substring(16, 8);
             }
 
             catch

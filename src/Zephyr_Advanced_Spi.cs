@@ -89,7 +89,7 @@ namespace BradeDor
             /* |1110|0000| */
             //reset power for HIVOLT
 
-            const string Code_WriteFTDI =   "1110";
+            const string Code_HivoltPower = "1110";
             // Each frame is the 4-bit command followed by a 4-bit argument; the three writes must
             // go in this order: power down, clear the gate, power up.
             const string Code_LV =          "0001";
@@ -98,11 +98,11 @@ namespace BradeDor
             const string Code_HG_Reset =    "0000";
 
             //send HIVOLT power down command
-            WriteFTDI(Code_WriteFTDI + Code_LV); //also sets HIGATE pin to lo (off)
+            WriteFTDI(Code_HivoltPower + Code_LV); //also sets HIGATE pin to lo (off)
             //reset HIGATE
             WriteFTDI(Code_HG_Write + Code_HG_Reset);
             //send HIVOLT power up command
-            WriteFTDI(Code_WriteFTDI + Code_HV);
+            WriteFTDI(Code_HivoltPower + Code_HV);
 
             // Register values shown in the window are not refreshed here; they change only on the
             // next ReadAll.
@@ -132,24 +132,24 @@ namespace BradeDor
             /* |1110|0000| */
             //Power down HIVOLT and HIGATE
 
-            const string Code_WriteFTDI =   "1110";
+            const string Code_HivoltPower = "1110";
             // Sequence order: power on, gate on, surge, wait, surge off, power down. The final
             // power-down write is what ends the surge state.
             const string Code_HivoltHigh =  "0001";
             const string Code_HivoltLow  =  "0000";
             const string Code_WriteHivolt = "1001";
             const string Code_HighGateOn =  "1110";
-            const string Code_HighGateOff = "0001";
+            const string Code_Surge =       "0001";
             const string Code_SurgeOff =    "1111";
 
-            WriteFTDI(Code_WriteFTDI + Code_HivoltHigh);
+            WriteFTDI(Code_HivoltPower + Code_HivoltHigh);
             WriteFTDI(Code_WriteHivolt + Code_HighGateOn);
-            WriteFTDI(Code_WriteHivolt + Code_HighGateOff);
+            WriteFTDI(Code_WriteHivolt + Code_Surge);
             // The 1 s wait sets how long the surge frame is held before the surge-off frame is
             // sent; shortening it shortens the programming pulse.
             System.Threading.Thread.Sleep(1000);
             WriteFTDI(Code_WriteHivolt + Code_SurgeOff);
-            WriteFTDI(Code_WriteFTDI + Code_HivoltLow);
+            WriteFTDI(Code_HivoltPower + Code_HivoltLow);
 
             txtDump.AppendText("Fuses have been programmed.\n");
         }
@@ -182,7 +182,7 @@ namespace BradeDor
             /*|1110|0000| */
             //Power down HIVOLT
 
-            const string Code_WriteFTDI =    "1110";
+            const string Code_HivoltPower =  "1110";
             // Same sequence as FuseBlow, adding an 8-bit argument write ("1011" + 8 bits) before
             // and after the surge, with a 100 ms gap between steps.
             const string Code_HivoltHigh =   "0001";
@@ -192,10 +192,10 @@ namespace BradeDor
             const string Code_Dec8 =         "11111111";
             const string Code_Reset8 =       "00000000";
             const string Code_HighGateOn =   "1110";
-            const string Code_HighGateOff =  "0001";
+            const string Code_Surge =        "0001";
             const string Code_SurgeOff =     "1111";
             
-            WriteFTDI(Code_WriteFTDI + Code_HivoltHigh);
+            WriteFTDI(Code_HivoltPower + Code_HivoltHigh);
             System.Threading.Thread.Sleep(100);
 
             WriteFTDI(Code_Write8 + Code_Dec8);
@@ -204,7 +204,7 @@ namespace BradeDor
             WriteFTDI(Code_WriteHivolt + Code_HighGateOn);
             System.Threading.Thread.Sleep(100);
 
-            WriteFTDI(Code_WriteHivolt + Code_HighGateOff);
+            WriteFTDI(Code_WriteHivolt + Code_Surge);
             System.Threading.Thread.Sleep(1000);
 
             WriteFTDI(Code_WriteHivolt + Code_SurgeOff);
@@ -216,7 +216,7 @@ namespace BradeDor
             txtDump.AppendText("HIVOLT test complete.\n");
             // The power-down frame is sent after the status message, so the message appears while
             // the previous step is still in effect.
-            WriteFTDI(Code_WriteFTDI + Code_HivoltLow);
+            WriteFTDI(Code_HivoltPower + Code_HivoltLow);
         }
         #endregion
         #region "Support Procedures"
