@@ -337,8 +337,7 @@ namespace BradeDor
         // Setter for OE_ref and OE_ref_override
         public void setOeRef(int oe, int _override)
         {
-            // kNumRegs is 16 here, which matches the OEREF pair at bits 16-17.
-            this.setBits(2, kNumRegs, 2, ((oe << 1) + _override));
+            this.setBits(2, 16, 2, ((oe << 1) + _override));
             this.regValues2RegBytes();
         }
 
@@ -785,8 +784,7 @@ namespace BradeDor
         public void setCur(int pll, int val)
         {
             int reg = 7 + 2 * (pll - 1);
-            // kNumRegs is 16 here, which matches the CUR field starting at bit 16.
-            this.setBits(reg, kNumRegs, 5, val);
+            this.setBits(reg, 16, 5, val);
             this.regValues2RegBytes();
         }
 
@@ -794,7 +792,7 @@ namespace BradeDor
         public int getCur(int pll)
         {
             int reg = 7 + 2 * (pll - 1);
-            return this.getBits(reg, kNumRegs , 5);
+            return this.getBits(reg, 16, 5);
         }
 
         // XTAL2FTRIM Setter
