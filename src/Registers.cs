@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace BradeDor
@@ -207,7 +206,7 @@ namespace BradeDor
         {
             get
             {
-                decimal retVal; ;
+                decimal retVal;
                 // The reference output follows REFMUXSEL instead of either PLL's REFSEL, with the
                 // same priority: xtal1, then xtal2, then divided refin.
                 if (getRefMuxSel() == 0)
@@ -701,7 +700,7 @@ namespace BradeDor
 
             // The fractional part is scaled by 2^28 and truncated. Example: 34.5 stores 34 in bits
             // 32-39 and 0x8000000 in bits 4-31.
-            decimal exponent = (decimal)Math.Pow((double)2, (double)28);
+            decimal exponent = (decimal)Math.Pow(2, 28);
             decimal scaledRemainder = remainder * exponent;
             int fbdivfracPart = (int)(scaledRemainder);
 

@@ -57,7 +57,7 @@ namespace BradeDor
             {
                 int checkValue = (OE1.Checked == true) ? 1 : 0;
                 dut.setOE(1, checkValue);
-                registers.setOe(1, checkValue, (Convert.ToInt32(registers.getOe_override(1))));
+                registers.setOe(1, checkValue, registers.getOe_override(1));
             }
             catch (Exception err)
             {
@@ -71,7 +71,7 @@ namespace BradeDor
             {
                 int checkValue = (OE2.Checked == true) ? 1 : 0;
                 dut.setOE(2, checkValue);
-                registers.setOe(2, checkValue, (Convert.ToInt32(registers.getOe_override(2))));
+                registers.setOe(2, checkValue, registers.getOe_override(2));
             }
             catch (Exception err)
             {
@@ -85,7 +85,7 @@ namespace BradeDor
             {
                 int checkValue = (OE3.Checked == true) ? 1 : 0;
                 dut.setOE(3, checkValue);
-                registers.setOe(3, checkValue, (Convert.ToInt32(registers.getOe_override(3))));
+                registers.setOe(3, checkValue, registers.getOe_override(3));
             }
             catch (Exception err)
             {
@@ -99,7 +99,7 @@ namespace BradeDor
             {
                 int checkValue = (OE4.Checked == true) ? 1 : 0;
                 dut.setOE(4, checkValue);
-                registers.setOe(4, checkValue, (Convert.ToInt32(registers.getOe_override(4))));
+                registers.setOe(4, checkValue, registers.getOe_override(4));
             }
             catch (Exception err)
             {
@@ -113,7 +113,7 @@ namespace BradeDor
             {
                 int checkValue = (OERef.Checked == true) ? 1 : 0;
                 dut.setOERef(checkValue);
-                registers.setOeRef(checkValue, (Convert.ToInt32(registers.getOeRef_override())));
+                registers.setOeRef(checkValue, registers.getOeRef_override());
             }
             catch (Exception err)
             {

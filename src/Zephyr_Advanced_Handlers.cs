@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using System.Threading;
 
 namespace BradeDor
@@ -1030,7 +1028,7 @@ namespace BradeDor
           try
           {
             double refFreq;
-            refFreq = (pll == 1) ? (double)((double)registers.pll1RefFrequency) : (double)((double)registers.pll2RefFrequency);
+            refFreq = (pll == 1) ? (double)registers.pll1RefFrequency : (double)registers.pll2RefFrequency;
             // The feedback divider places the VCO at the centre of the band being trimmed. For
             // example, a 2500 MHz centre on a 25 MHz reference gives fbdiv = 100. A reference
             // frequency of zero would make this divide by zero.
@@ -1159,7 +1157,7 @@ namespace BradeDor
             while (Convert.ToInt32(dut.getAdc_done(), 2) != 1);
             int binaryResult = Convert.ToInt32(dut.getAdcValue(), 2);
             // 2675.5 is the number of counts per volt used for the calibration ADC.
-            double adcValue = (double)(binaryResult / 2675.5);
+            double adcValue = binaryResult / 2675.5;
             // The convert bit is cleared after reading, so the next call's write of 1 starts a
             // fresh conversion.
             dut.setAdc_convert(0x0);
@@ -1290,9 +1288,7 @@ namespace BradeDor
         /// </summary>
         private long StringToReg(String value)
         {
-            long regValue = 0;
-            regValue = Convert.ToInt64(value, 2);
-            return regValue;
+            return Convert.ToInt64(value, 2);
         }
 
         /// <summary>
@@ -1312,15 +1308,15 @@ namespace BradeDor
             registers.setByte(reg, 1, (byte)((int)(fracval * 256) & 0xff));
             // Reads the stored byte back rather than reusing the product, so the subtraction
             // removes exactly what the register now holds after the int cast and mask.
-            double check1 = (double)registers.getByte(reg, 1) / 256.0;
+            double check1 = registers.getByte(reg, 1) / 256.0;
             fracval = fracval - check1;
 
             registers.setByte(reg, 2, (byte)((int)(fracval * 65536) & 0xff));
-            double check2 = (double)registers.getByte(reg, 2) / 65536.0;
+            double check2 = registers.getByte(reg, 2) / 65536.0;
             fracval = fracval - check2;
 
             registers.setByte(reg, 3, (byte)((int)(fracval * 16777216) & 0xff));
-            double check3 = (double)registers.getByte(reg, 3) / 16777216.0;
+            double check3 = registers.getByte(reg, 3) / 16777216.0;
             fracval = fracval - check3;
             // The last byte takes only 4 more fraction bits (the 2^28 scale) in its high nibble.
             // Its low nibble is always 14, so the 3.75 example gives byte 4 = 14.

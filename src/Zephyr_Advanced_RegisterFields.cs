@@ -1,10 +1,7 @@
 using System;
-using System.Linq;
 using System.Threading;
-using System.IO.Ports;
 using System.Windows.Forms;
 using FTD2XX_NET;
-using Microsoft.Win32.SafeHandles;
 
 namespace BradeDor
 {
@@ -17,7 +14,6 @@ namespace BradeDor
             UInt32 NumBytesAvailable = 0;           // Stores the number of available bytes in FT read buffer
 
             String FormattedData = "";               // The read data will be formatted into 1's and 0's
-            Int32 bitCount = 0;                 // Counts the number of bits processed
             int debugCount = 0;
          
             // For FTDI manipulation:
@@ -93,7 +89,6 @@ namespace BradeDor
                 {
                     FormattedData += "0";
                 }
-                bitCount++;
 
             }
 
@@ -124,9 +119,9 @@ namespace BradeDor
                     // '0' becomes 0xFE, and any other character, not just '1', becomes 0xFF. For
                     // example, "101" is sent as FF FE FF.
                     if (writeChar[i] == '0')
-                        writeByte[i] = Convert.ToByte(0xFE);
+                        writeByte[i] = 0xFE;
                     else 
-                        writeByte[i] = Convert.ToByte(0xFF);                    
+                        writeByte[i] = 0xFF;
                 }
 
                 UInt32 numBytesWritten = 0;
@@ -830,9 +825,8 @@ namespace BradeDor
                 switch (output)
                 {
                     case 1:
-                        double.TryParse(textBox_Div1.Text, out double divide_val);
                         // When the half-step flag is set, "4.5" is shown no matter what integer
-                        // divider is stored. Text that does not parse as a number is replaced too.
+                        // divider is stored.
                         if (registers.getOut4p5Mode(output) == 1)
                         {
                             textBox_Div1.Text = "4.5";
@@ -843,7 +837,6 @@ namespace BradeDor
                         }
                         break;
                     case 2:
-                        double.TryParse(textBox_Div2.Text, out divide_val);
                         if (registers.getOut4p5Mode(output) == 1)
                         {
                             textBox_Div2.Text = "4.5";
@@ -854,7 +847,6 @@ namespace BradeDor
                         }
                         break;
                     case 3:
-                        double.TryParse(textBox_Div3.Text, out divide_val);
                         if (registers.getOut4p5Mode(output) == 1)
                         {
                             textBox_Div3.Text = "4.5";
@@ -865,7 +857,6 @@ namespace BradeDor
                         }
                         break;
                     case 4:
-                        double.TryParse(textBox_Div4.Text, out divide_val);
                         if (registers.getOut4p5Mode(output) == 1)
                         {
                             textBox_Div4.Text = "4.5";

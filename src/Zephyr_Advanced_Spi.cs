@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
 using FTD2XX_NET;
@@ -234,12 +232,11 @@ namespace BradeDor
             {
                 int[] regBytes = new int[registers.getRegSize(regNum)];
                 string newRegValue = ReadSPI(regNum);
-                for (int i = 0, loopTo = registers.getRegSize(regNum) - 1; i <= loopTo; i++)
+                for (int i = 0; i < registers.getRegSize(regNum); i++)
                 {
                     // Each 8-character slice is parsed as one byte, so byte i is bits 8*i .. 8*i+7
                     // of the reply, most significant bit first.
-                    var bits = Convert.ToByte(newRegValue.Substring(8 * i, 8), 2);
-                    regBytes[i] = bits;
+                    regBytes[i] = Convert.ToByte(newRegValue.Substring(8 * i, 8), 2);
                 }
                 return regBytes;
             }
@@ -293,7 +290,6 @@ namespace BradeDor
                 // PLL 1 maps to register 7 and PLL 2 to register 9; the numbering is assumed to be
                 // 1-based.
                 int reg_pll = 7 + 2 * (pll - 1);
-                int pll_size = registers.getRegSize(reg_pll);
 
                 int[] regBytes = readSingleRegister(reg_pll);
                 // Byte 3 assumes the register is at least 4 bytes long; if it is shorter, or the
@@ -330,7 +326,6 @@ namespace BradeDor
                 const int bit_no = 6; // least significant bit is 0 (bit 5 is 32)
                 const int bit_mask = (1 << bit_no);
                 int reg_pll = 7 + 2 * (pll - 1);
-                int pll_size = registers.getRegSize(reg_pll);
 
                 int[] regBytes = readSingleRegister(reg_pll);
                 int oldVal = regBytes[3];
@@ -366,7 +361,6 @@ namespace BradeDor
                 const int bit_no = 4; // least significant bit is 0 (bit 5 is 32)
                 const int bit_mask = (1 << bit_no);
                 int reg_pll = 7 + 2 * (pll - 1);
-                int pll_size = registers.getRegSize(reg_pll);
 
                 int[] regBytes = readSingleRegister(reg_pll);
                 int oldVal = regBytes[3];
@@ -425,9 +419,9 @@ namespace BradeDor
                 // Each register's bytes are joined into one frame; reg is cleared after every
                 // write so frames do not build up across registers.
                 string reg = "";
-                for (int i = 0, loopTo = registers.getNumRegs() - 1; i <= loopTo; i++)
+                for (int i = 0; i < registers.getNumRegs(); i++)
                 {
-                    for (int j = 0, loopTo1 = registers.getRegSize(i) - 1; j <= loopTo1; j++)
+                    for (int j = 0; j < registers.getRegSize(i); j++)
                     {
                         reg += Convert.ToString(registers.getByte(i, j), 2).PadLeft(8, '0');
                     }
@@ -457,9 +451,9 @@ namespace BradeDor
                 string reg = "";
                 // Starts at register 2, skipping registers 0 and 1, which are the ones ReadAll
                 // uses as its check bytes.
-                for (int i = 2, loopTo = registers.getNumRegs() - 1; i <= loopTo; i++)
+                for (int i = 2; i < registers.getNumRegs(); i++)
                 {
-                    for (int j = 0, loopTo1 = registers.getRegSize(i) - 1; j <= loopTo1; j++)
+                    for (int j = 0; j < registers.getRegSize(i); j++)
                     {
                         reg += Convert.ToString(registers.getByte(i, j), 2).PadLeft(8, '0');
                     }
@@ -483,7 +477,7 @@ namespace BradeDor
             {
                 {
                     string newRegValue;
-                    for (int i = 0, loopTo = registers.getNumRegs() - 1; i <= loopTo; i++)
+                    for (int i = 0; i < registers.getNumRegs(); i++)
                     {
                         int j = 0;
                         // Up to MaxTries+1 = 6 attempts per register; after that, the loop moves
@@ -499,7 +493,7 @@ namespace BradeDor
                                 // may already have updated some bytes.
                                 success = false;
                                 #region "Code"
-                                for (int l = 0, loopTo1 = registers.getRegSize(i) - 1; l <= loopTo1; l++)
+                                for (int l = 0; l < registers.getRegSize(i); l++)
                                     registers.setByte(i, l, Convert.ToByte(newRegValue.Substring(l * 8, 8), 2));
                                 success = true;
                                 debugConsole.AppendText("\r\nSPI Reg " + i + " Reads:" + newRegValue);
@@ -561,7 +555,7 @@ namespace BradeDor
             {
                 {
                     string newRegValue;
-                    for (int i = 0, loopTo = registers.getNumRegs() - 1; i <= loopTo; i++)
+                    for (int i = 0; i < registers.getNumRegs(); i++)
                     {
                         int j = 0;
                         int MaxTries = 5;
@@ -572,7 +566,7 @@ namespace BradeDor
                             {
                                 newRegValue = ReadSPI(i);
                                 success = false;
-                                for (int l = 0, loopTo1 = registers.getRegSize(i) - 1; l <= loopTo1; l++)
+                                for (int l = 0; l < registers.getRegSize(i); l++)
                                     registers.setByte(i, l, Convert.ToByte(newRegValue.Substring(l * 8, 8), 2));
                                 success = true;
                             }
