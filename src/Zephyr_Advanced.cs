@@ -293,11 +293,11 @@ namespace BradeDor
         internal Registers registers;
         int Board;
         /// <summary>
-        /// These bits only steer debug output. flagscount below is kept alongside them for the same
-        /// debug use.
+        /// flags holds the FTDI flags of the last device listed; a non-zero value means the device
+        /// is not ready yet. flagscount counts the retries InitializeFTDI has made for it.
         /// </summary>
-        uint flags;    // flags for debug stuff
-        int flagscount;// flags for debug stuff
+        uint flags;
+        int flagscount;
         /// <summary>
         /// This is internal, so other classes in the assembly can write messages to the user
         /// through this box. debugComments stays private to this form.

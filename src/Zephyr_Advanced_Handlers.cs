@@ -473,7 +473,7 @@ namespace BradeDor
             string xtal1, xtal2, refFreq;
             string origName = openFileDialog1.FileName;
             openFileDialog1.ShowDialog();
-            string str1 = "";
+            string line = "";
             int start = 0;
             int end = 15;
 
@@ -517,7 +517,7 @@ namespace BradeDor
                     Registers tempRegisters = new Registers(txtDump);
                     // This skips the blank second line that SaveSettings writes before the
                     // frequencies.
-                    str1 = sr.ReadLine();
+                    line = sr.ReadLine();
                     xtal1 = sr.ReadLine();
                     xtal2 = sr.ReadLine();
                     refFreq = sr.ReadLine();
@@ -536,9 +536,9 @@ namespace BradeDor
                     // and dropped so that reading begins at register start.
                     while (cnt < start)
                     {
-                        str1 = sr.ReadLine();
-                        str1 = str1.Trim();
-                        if (str1 != "")
+                        line = sr.ReadLine();
+                        line = line.Trim();
+                        if (line != "")
                         {
                             cnt++;
                         }
@@ -546,18 +546,18 @@ namespace BradeDor
                     int i = start;
                     while (i <= end)
                     {
-                        str1 = sr.ReadLine();
-                        str1 = str1.Trim();
-                        if (str1 != "")
+                        line = sr.ReadLine();
+                        line = line.Trim();
+                        if (line != "")
                         {
                             // Each line is a space-separated list of hex bytes, as written by
                             // SaveSettings. Only the first getRegSize(i) entries are used.
-                            string[] byteStr = str1.Split();
+                            string[] byteStr = line.Split();
                             for (int j = 0; j < registers.getRegSize(i); j++)
                             {
-                                byte B = Convert.ToByte(byteStr[j], 16);
-                                tempRegisters.setByte(i, j, B);
-                                registers.setByte(i, j, B);
+                                byte value = Convert.ToByte(byteStr[j], 16);
+                                tempRegisters.setByte(i, j, value);
+                                registers.setByte(i, j, value);
                             }
                             i++;
                         }
