@@ -1177,7 +1177,6 @@ namespace BradeDor
         /// </summary>
         private void Diagnostics()
         {
-            int i = 0;
             long reg15 = 0;
             double[] adcVals = new double[8];
             WriteSPI(0x0c, "00100000000000000000000000000000"); // writes zone pll 1 to gpio
@@ -1187,7 +1186,6 @@ namespace BradeDor
             // same read as the done bit.
             do
             {
-                i++;
                 adcVals[0] = Convert.ToDouble((reg15 = StringToReg(ReadSPI(0x0f))) & 0x0FFF);
             }
             while ((reg15 & 0x10000) != 0x10000);
@@ -1196,7 +1194,6 @@ namespace BradeDor
             WriteSPI(0x03, "00000000000000001000000000000000");
             do
             {
-                i++;
                 adcVals[1] = Convert.ToDouble((reg15 = StringToReg(ReadSPI(0x0f))) & 0x0FFF);
             }
             while ((reg15 & 0x10000) != 0x10000);
@@ -1205,7 +1202,6 @@ namespace BradeDor
             WriteSPI(0x03, "00000000000000001000000000000000");
             do
             {
-                i++;
                 adcVals[2] = Convert.ToDouble((reg15 = StringToReg(ReadSPI(0x0f))) & 0x0FFF);
             }
             while ((reg15 & 0x10000) != 0x10000);
@@ -1214,7 +1210,6 @@ namespace BradeDor
             WriteSPI(0x03, "00000000000000001000000000000000");
             do
             {
-                i++;
                 adcVals[3] = Convert.ToDouble((reg15 = StringToReg(ReadSPI(0x0f))) & 0x0FFF);
             }
             while ((reg15 & 0x10000) != 0x10000);
@@ -1223,7 +1218,6 @@ namespace BradeDor
             WriteSPI(0x03, "00000000000000001000000000000000");
             do
             {
-                i++;
                 adcVals[4] = Convert.ToDouble((reg15 = StringToReg(ReadSPI(0x0f))) & 0x0FFF);
             }
             while ((reg15 & 0x10000) != 0x10000);
@@ -1232,7 +1226,6 @@ namespace BradeDor
             WriteSPI(0x03, "00000000000000001000000000000000");
             do
             {
-                i++;
                 adcVals[5] = Convert.ToDouble((reg15 = StringToReg(ReadSPI(0x0f))) & 0x0FFF);
             }
             while ((reg15 & 0x10000) != 0x10000);
@@ -1241,7 +1234,6 @@ namespace BradeDor
             WriteSPI(0x03, "00000000000000001000000000000000");
             do
             {
-                i++;
                 adcVals[6] = Convert.ToDouble((reg15 = StringToReg(ReadSPI(0x0f))) & 0x0FFF);
             }
             while ((reg15 & 0x10000) != 0x10000);
@@ -1252,7 +1244,6 @@ namespace BradeDor
             WriteSPI(0x03, "00000000000000001000000000000000");
             do
             {
-                i++;
                 adcVals[7] = Convert.ToDouble((reg15 = StringToReg(ReadSPI(0x0f))) & 0x0FFF);
             }
             while ((reg15 & 0x10000) != 0x10000);
